@@ -1,0 +1,24 @@
+using System;
+
+namespace CyleTia
+{
+    [Serializable()]
+    public class TemperatureCalibrationPoint
+    {
+        public Boolean calibrationComplete { get; set; } = false;
+        public double targetTemperature { get; set; }
+        public Double actualTemperature { get; set; }
+
+        /// <summary>
+        /// Five reading slots per point. readings_mf starts at -1.
+        /// </summary>
+        public double[] point_readings { get; set; } = new double[5];
+
+        public double readings_mf { get; set; } = -1;
+
+        public TemperatureCalibrationPoint()
+        {
+
+        }
+    } 
+}
