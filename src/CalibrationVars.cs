@@ -1,5 +1,6 @@
 using EasyModbus;
 using CyleTia.Classes;
+using CyleTia.Lvdt.CalibrateActions;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -384,7 +385,7 @@ namespace CyleTia
 
                 for (int i = 0; i < ports.Count; i++)
                 {
-                    _obj.addTestJig(ports[i], version, channels);
+                    _obj.addTestJig(ports[i], version, channels, 0, 0);
                 }
 
                 if(_obj.init() == false)

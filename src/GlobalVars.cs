@@ -250,7 +250,7 @@ namespace CyleTia
                     MENSOR_DWELLTIME.ToString(),
                     MENSOR_UPPERLIMIT.ToString(),
                     (APT_MODEL == AptModel.APT1000_EXT_TEMP) ? "APT1000 (Ext. Temp.)" : "APT1000",
-                    MENSOR_CHANNEL_COUNT.ToString()
+                    (MENSOR_CHANNEL_COUNT == 2) ? "Two Channels" : "One Channel"
                 };
                 // The field order here must match the indices read in loadComSettings. A ';'
                 // inside any value would shift every later field on the next load.

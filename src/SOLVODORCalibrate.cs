@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CyleTia.Classes;
-using static CyleTia.Enums;
+using CyleTia.Enums;
 
 namespace CyleTia
 {

@@ -1,4 +1,5 @@
 using CyleTia.Classes;
+using CyleTia.Lvdt.CalibrateActions;
 
 namespace CyleTia
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
+using CyleTia.Lvdt;
 using static CyleTia.Lvdt.clsLvdtSensorConfig;
 using CyleTia.Enums;
 
@@ -107,7 +108,7 @@ namespace CyleTia
 							case ("Mensor Channel"):
 								// Any value containing B or b selects channel B. Everything else,
 								// including a blank, selects A.
-								sensor.MENSOR_CHANNEL = (setting[1].Contains("B") || setting[1].Contains("b")) ? enumMensorChannel.CHAN_B : enumMensorChannel.CHAN_A;
+								sensor.MENSOR_CHANNEL = (setting[1].Contains("B") || setting[1].Contains("b")) ? enumMensorChannel.CHANNEL_B : enumMensorChannel.CHANNEL_A;
 								break;
 							case ("Compensation"):
 								sensor.TEMP_COMP_ENABLED = strToBool(setting[1]);

@@ -20,7 +20,7 @@ namespace CyleTia
             RO = 2,
             WO = 3
         }
-        public clsModbusParameter(int address, types varType, rw rwAccess, string name, string functionality, string strMin, string strMax, bool protectedRegister, bool readBackCheck, int sleepAfter)
+        public clsModbusParameter(int address, types varType, rw rwAccess, string name, string functionality, string strMin, string strMax, bool protectedRegister = false, bool readBackCheck = false, int sleepAfter = 0)
         {
             this.address = address;
             this.varType = varType;

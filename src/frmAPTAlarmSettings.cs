@@ -239,7 +239,7 @@ public partial class frmAPTAlarmSettings : Form
 					Thread.Sleep(500);
 					// The cast truncates toward zero, so 12.345 is written as 1234. A range of
 					// -100 to 100 gives raw values of -10000 to 10000, which fit in Int16.
-					if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 42, (int)(GUI_NEW_TOLERANCE_VALUE * 100.0), flag: true))
+					if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 42, (int)(GUI_NEW_TOLERANCE_VALUE * 100.0), readBackCheck: true))
 					{
 						CURRENT_TEXT_STATUS = "Error encountered whilst writing values";
 						RESULT_SUCCESS = 0;
@@ -262,7 +262,7 @@ public partial class frmAPTAlarmSettings : Form
 					byte[] array = new byte[2];
 					bitArray2.CopyTo(array, 0);
 					ushort value = BitConverter.ToUInt16(array, 0);
-					if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 31, value, flag: true))
+					if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 31, value, readBackCheck: true))
 					{
 						CURRENT_TEXT_STATUS = "Error encountered whilst writing values";
 						RESULT_SUCCESS = 0;

@@ -1,5 +1,4 @@
 using CyleTia.My;
-using CyleTia.My.Resources;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

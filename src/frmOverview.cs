@@ -37,6 +37,7 @@ namespace CyleTia
             {
                 MessageBox.Show("ERROR: Port Settings have not been set up yet. Please navigate to the 'Port Settings' page & save some settings first.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 GlobalVars.MAIN_MENU_FORM.Show();
+                UI_CLOSE_WINDOW = true;     // No worker runs to set it, so let the close through.
                 this.Close();
             }
 

@@ -641,7 +641,7 @@ namespace CyleTia
 
             this.deinit();
 
-            frmAPTUtilities frm = new frmAPTUtilities();
+            frmAPTUtilities frm = My.MyProject.Forms.frmAPTUtilities;
             frm.Show();
         }
 

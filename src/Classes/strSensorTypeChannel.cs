@@ -1,8 +1,3 @@
-using CyleTia.Classes.Readbacks;
-using CyleTia.Classes.Vars;
-using CyleTia.Config.Temp;
-using CyleTia.Core.Functions;
-using NationalInstruments.VisaNS;
 using System;
 using System.IO.Ports;
 using System.Security.Principal;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CyleTia;
-using static CyleTia.ModbusMaps.clsModbusParameter;
+using static CyleTia.clsModbusParameter;
 
 namespace CyleTia.ModbusMaps
 {

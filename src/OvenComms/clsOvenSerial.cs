@@ -348,7 +348,7 @@ namespace CyleTia.OvenComms
                 string address = CalibrationVars.HC4020_SETTINGS.address.ToString("D2");
                 // The setpoint is six characters with one decimal, for example 25.5 becomes
                 // "0025.5" and -5 becomes "-005.0".
-                string temp = temperature.ToString("0000.0");
+                string temp = temperature.ToString(temperature < 0 ? "000.0" : "0000.0");
 
                 List<byte> bytes = new List<byte>(4);
                 bytes.Add((byte)'$'); //Start of text command

@@ -1,5 +1,4 @@
 using EasyModbus;
-using CyleTia.Modbus;
 using System;
 using System.Linq;
 using System.Text;

@@ -1,6 +1,5 @@
 using EasyModbus;
 using CyleTia.Lvdt;
-using CyleTia.Modbus;
 
 namespace CyleTia.Lvdt.Comms
 {

@@ -1,6 +1,5 @@
 using EasyModbus;
 using CyleTia.Lvdt;
-using CyleTia.Modbus;
 using System;
 
 namespace CyleTia.Lvdt.Comms
