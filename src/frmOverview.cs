@@ -274,8 +274,9 @@ namespace CyleTia
                                     ZENNOREX.enterManufacturingMode(GlobalVars.SOLVODOR_MODBUS_ID_BYTES);
                                     System.Threading.Thread.Sleep(GlobalVars.SOLVODOR_WRITE_DELAY);
 
-                                    // Connection successful, move on to reading loop.
-                                    SOFTWARE_LOOP_ACTION = 2;
+                                    // Connection successful, move on to reading loop, unless a close was asked for meanwhile.
+                                    if (SOFTWARE_LOOP_ACTION == 1)
+                                        SOFTWARE_LOOP_ACTION = 2;
 
                                 }
 

@@ -25,6 +25,7 @@ namespace CyleTia.Tests
             { UseShellExecute = false, RedirectStandardOutput = true });
             while (process.StandardOutput.ReadLine() != "bench ready") { }
             Environment.SetEnvironmentVariable("VISA_DEVICE", Prefix + "keithley");
+            GlobalVars.SOLVODOR_WRITE_DELAY = 0;
             SaveSettings();
         }
 
