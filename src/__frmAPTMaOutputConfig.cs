@@ -85,17 +85,19 @@ namespace CyleTia
 
 		public int GUI_CURRENT_OUTPUT_SOURCE;
 
-		public int GUI_CURRENT_SCALED_ZERO;
+		public double GUI_CURRENT_SCALED_ZERO;
 
-		public int GUI_CURRENT_SCALED_SPAN;
+		public double GUI_CURRENT_SCALED_SPAN;
+
+		public int GUI_SCALED_DECIMAL_PLACES;
 
 		public double GUI_CURRENT_FORCED_OUTPUT;
 
 		public int GUI_NEW_OUTPUT_SOURCE;
 
-		public int GUI_NEW_SCALED_ZERO;
+		public double GUI_NEW_SCALED_ZERO;
 
-		public int GUI_NEW_SCALED_SPAN;
+		public double GUI_NEW_SCALED_SPAN;
 
 		public double GUI_NEW_FORCED_OUTPUT;
 
@@ -533,10 +535,12 @@ namespace CyleTia
 			if (GUI_UPDATE_READ_VALUES)
 			{
 				GUI_UPDATE_READ_VALUES = false;
-				cmbOutputSource.SelectedIndex = GUI_CURRENT_OUTPUT_SOURCE;
-				// A Value outside a control's Minimum and Maximum throws here, for example a
-				// stored range above 500 %.
-				numPercentageRangeOffset.Value = (decimal)GUI_CURRENT_RANGE_OFFSET;
+				// A source the list lacks selects nothing, and a range above the control's 500 %
+				// shows as 500 %, rather than throwing on every tick.
+				cmbOutputSource.SelectedIndex = (GUI_CURRENT_OUTPUT_SOURCE >= 0 && GUI_CURRENT_OUTPUT_SOURCE < cmbOutputSource.Items.Count) ? GUI_CURRENT_OUTPUT_SOURCE : -1;
+				numPercentageRangeOffset.Value = Math.Min((decimal)GUI_CURRENT_RANGE_OFFSET, numPercentageRangeOffset.Maximum);
+				numScaledPressureZero.DecimalPlaces = GUI_SCALED_DECIMAL_PLACES;
+				numScaledPressureSpan.DecimalPlaces = GUI_SCALED_DECIMAL_PLACES;
 				numScaledPressureZero.Value = (decimal)GUI_CURRENT_SCALED_ZERO;
 				numScaledPressureSpan.Value = (decimal)GUI_CURRENT_SCALED_SPAN;
 				numForcedOutput.Value = (decimal)GUI_CURRENT_FORCED_OUTPUT;
@@ -661,9 +665,10 @@ namespace CyleTia
 							printError();
 							continue;
 						}
-						// The scaled value is truncated to a whole number after scaling, so with 2
-						// decimal places a raw 12345 shows as 123, not 123.45.
-						GUI_CURRENT_SCALED_ZERO = (int)((double)(int)obj5 * obj2);
+						// The scaled value keeps the sensor's decimal places: with 2, a raw 12345
+						// shows as 123.45.
+						GUI_SCALED_DECIMAL_PLACES = (short)obj >= 1 && (short)obj <= 4 ? (short)obj : 0;
+						GUI_CURRENT_SCALED_ZERO = (double)(int)obj5 * obj2;
 						Thread.Sleep(50);
 						CURRENT_TEXT_STATUS = "Reading scaled pressure values...";
 						object obj6 = ZENNOREX.readAndValidate(clsModbusParameter.types.Int32, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 106);
@@ -672,7 +677,7 @@ namespace CyleTia
 							printError();
 							continue;
 						}
-						GUI_CURRENT_SCALED_SPAN = (int)((double)(int)obj6 * obj2);
+						GUI_CURRENT_SCALED_SPAN = (double)(int)obj6 * obj2;
 						Thread.Sleep(50);
 						CURRENT_TEXT_STATUS = "Reading forced output target...";
 						object obj7 = ZENNOREX.readAndValidate(clsModbusParameter.types.UInt16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 263);
@@ -755,8 +760,8 @@ namespace CyleTia
 						}
 						Thread.Sleep(GlobalVars.SOLVODOR_WRITE_DELAY);
 						CURRENT_TEXT_STATUS = "Writing scaled pressure values...";
-						// The reverse of the read scaling: with a 0.01 multiplier a zero of 123 is
-						// written as the raw value 12300. The 32-bit value goes out as two 16-bit
+						// The reverse of the read scaling: with a 0.01 multiplier a zero of 123.45
+						// is written as the raw value 12345. The 32-bit value goes out as two 16-bit
 						// words to consecutive registers 104 and 105, and the same goes for 106
 						// and 107.
 						int[] array = ZENNOREX.int32ToWordArray((int)Math.Round((double)GUI_NEW_SCALED_ZERO / obj3));
@@ -788,7 +793,7 @@ namespace CyleTia
 						Thread.Sleep(GlobalVars.SOLVODOR_WRITE_DELAY);
 						// Forced output is also stored in hundredths of a percent, so 50.00 %
 						// becomes 5000.
-						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 263, ushort.Parse((GUI_NEW_FORCED_OUTPUT * 100.0).ToString()), true))
+						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 263, (ushort)Math.Round(GUI_NEW_FORCED_OUTPUT * 100.0), true))
 						{
 							printErrorDuringWrite();
 							continue;
@@ -942,8 +947,8 @@ namespace CyleTia
 			}
 			GUI_NEW_OUTPUT_SOURCE = cmbOutputSource.SelectedIndex;
 			GUI_NEW_RANGE_OFFSET = (double)numPercentageRangeOffset.Value;
-			GUI_NEW_SCALED_ZERO = (int)Math.Round(numScaledPressureZero.Value);
-			GUI_NEW_SCALED_SPAN = (int)Math.Round(numScaledPressureSpan.Value);
+			GUI_NEW_SCALED_ZERO = (double)numScaledPressureZero.Value;
+			GUI_NEW_SCALED_SPAN = (double)numScaledPressureSpan.Value;
 			GUI_NEW_FORCED_OUTPUT = (double)numForcedOutput.Value;
 			// Setting the state last hands the new values to the worker only after all of them
 			// have been stored.

@@ -123,8 +123,9 @@ public partial class frmAPTAlarmSettings : Form
 			CheckBox2.Checked = GUI_CURRENT_ALARM2;
 			CheckBox3.Checked = GUI_CURRENT_ALARM3;
 		}
-		// This is refreshed on every tick. A value outside the control's range would throw.
-		numCurrentValue.Value = (decimal)GUI_CURRENT_TOLERANCE_VALUE;
+		// This is refreshed on every tick. A device value outside the control's range shows at
+		// the nearest limit.
+		numCurrentValue.Value = Math.Max(numCurrentValue.Minimum, Math.Min(numCurrentValue.Maximum, (decimal)GUI_CURRENT_TOLERANCE_VALUE));
 	}
 
 	/// <summary>

@@ -373,10 +373,11 @@ namespace CyleTia
 									break;
 								}
 
-								// In "changed only" mode, unchanged registers are skipped.
+								// In "changed only" mode, unchanged registers are skipped, and
+								// registers never read hold no value to write in either mode.
 								// Read-only, reserved (0 and 1) and protected registers are always
 								// skipped, even in "write all" mode.
-								if (SOFTWARE_LOOP_ACTION == 4 && param.changedValue == false)
+								if ((SOFTWARE_LOOP_ACTION == 4 && param.changedValue == false) || param.value.Length == 0)
 								{
 									Thread.Sleep(1);
 								}
@@ -534,9 +535,10 @@ namespace CyleTia
 
 								if (tempVal is bool)                            // bool value returned = error
 								{
-									// This continue restarts the outer while loop with the state
-									// still 5, so the read repeats until it returns a non-bool
-									// value.
+									// A failed read is reported and ends the request, which
+									// frees the dialog again.
+									UI_STATUS = "ERROR: Failed to read register " + UI_READRAW_ADDRESS;
+									SOFTWARE_LOOP_ACTION = 0;
 									continue;
 								}
 

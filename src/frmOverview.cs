@@ -616,11 +616,9 @@ namespace CyleTia
                                     {
                                         UI_STATUS = "Saving register 6...";
                                         // Specific gravity is stored times 1000, e.g. 1.025
-                                        // becomes 1025. int.Parse of the double's text throws if
-                                        // the product is not a whole number, and the outer catch
-                                        // then retries the whole save after 2 s.
-                                        UI_NEW_SPECIFIC_GRAVITY *= 1000;
-                                        ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 6, int.Parse(UI_NEW_SPECIFIC_GRAVITY.ToString()), false);
+                                        // becomes 1025. The typed value is left as it is, so a
+                                        // retried save writes the same number.
+                                        ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 6, (int)Math.Round(UI_NEW_SPECIFIC_GRAVITY * 1000), false);
                                         System.Threading.Thread.Sleep(GlobalVars.SOLVODOR_WRITE_DELAY);
                                     }
 
@@ -650,8 +648,7 @@ namespace CyleTia
                                         // Capacity is divided by the volume multiplier to get the
                                         // raw register value, e.g. 1234.5 with a 0.1 multiplier
                                         // becomes 12345.
-                                        UI_NEW_TANK_CAPACITY /= SOLVODOR_DECIMAL_PLACES_VOLUME;
-                                        int[] registerWords = ZENNOREX.int32ToWordArray((int)Math.Round(UI_NEW_TANK_CAPACITY));
+                                        int[] registerWords = ZENNOREX.int32ToWordArray((int)Math.Round(UI_NEW_TANK_CAPACITY / SOLVODOR_DECIMAL_PLACES_VOLUME));
                                         ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 15, registerWords[0], false);
                                         System.Threading.Thread.Sleep(100);
                                         UI_STATUS = "Saving register 16...";
@@ -664,11 +661,8 @@ namespace CyleTia
 
                                         UI_STATUS = "Saving register 40...";
                                         // The offset is turned back into a raw integer with the
-                                        // level multiplier, e.g. 2.5 with 0.1 gives 25. The
-                                        // int.Parse throws when the quotient has a fractional
-                                        // part.
-                                        UI_NEW_SENSOR_OFFSET = int.Parse((UI_NEW_SENSOR_OFFSET / SOLVODOR_DECIMAL_PLACES).ToString());
-                                        int[] registerWords = ZENNOREX.int32ToWordArray((int)Math.Round(UI_NEW_SENSOR_OFFSET));
+                                        // level multiplier, e.g. 2.5 with 0.1 gives 25.
+                                        int[] registerWords = ZENNOREX.int32ToWordArray((int)Math.Round(UI_NEW_SENSOR_OFFSET / SOLVODOR_DECIMAL_PLACES));
                                         ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 40, registerWords[0], false);
                                         System.Threading.Thread.Sleep(100);
                                         UI_STATUS = "Saving register 41...";
@@ -681,8 +675,9 @@ namespace CyleTia
                                     // resumes and the status text changes.
                                     System.Threading.Thread.Sleep(2000);
 
-                                    // Return to looping; start reading registers
-                                    SOFTWARE_LOOP_ACTION = 2;
+                                    // Return to looping; start reading registers, unless a close was asked for meanwhile.
+                                    if (SOFTWARE_LOOP_ACTION == 3)
+                                        SOFTWARE_LOOP_ACTION = 2;
 
                                 }
 

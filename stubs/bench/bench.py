@@ -50,7 +50,9 @@ def pressure():
 
 
 class ModbusSlave:
-    """Modbus RTU slave (FC 1, 3, 5, 6, 15, 16) answering any unit id; registers keep what is written."""
+    """Modbus RTU slave (FC 1, 3, 5, 6, 15, 16) answering any unit id; registers keep what is written.
+    Addresses from SIZE on are refused with an exception reply, as a device refuses unmapped ones."""
+    SIZE = 2000
 
     def __init__(self):
         self.regs, self.coils, self.buf = {}, {}, b""
@@ -77,6 +79,8 @@ class ModbusSlave:
 
     def handle(self, unit, fc, addr, value, data):
         head = bytes([unit, fc])
+        if addr + (value if fc in (1, 3, 15, 16) else 1) > self.SIZE:
+            return bytes([unit, fc | 0x80, 2])  # illegal data address
         if fc == 3:
             words = [self.read(addr + i) & 0xFFFF for i in range(value)]
             return head + bytes([2 * value]) + b"".join(struct.pack(">H", w) for w in words)

@@ -11,7 +11,7 @@ gcc -shared -fPIC -O2 -o "$shim" "$here/ioctl_shim.c" -ldl
 export MONO_IOMAP=all
 case "$1" in
   --bench) shift; exec python3 -u "$here/bench.py" "$@" ;;
-  --test) cd "$root"; LD_PRELOAD="$shim" exec xvfb-run -a dotnet test ;;
+  --test) shift; cd "$root"; LD_PRELOAD="$shim" exec xvfb-run -a dotnet test "$@" ;;
 esac
 log="${TMPDIR:-/tmp}/cyletia_bench.log"
 python3 -u "$here/bench.py" > "$log" &

@@ -51,8 +51,42 @@ namespace CyleTia.Tests
 
         public string Port(string instrument) { return Prefix + instrument; }
 
+        /// <summary>Reads a sensor register through the program's ZennoRex, while no screen holds the port.</summary>
+        public object ReadSensor(clsModbusParameter.types type, int address)
+        {
+            var zennoRex = new ZennoRex();
+            Assert.True(zennoRex.openSerialPort(Port("sensor"), "9600", "None", "8", "1"));
+            try { return zennoRex.readAndValidate(type, 1, address); }
+            finally { zennoRex.closeSerialPort(); }
+        }
+
+        public void WriteSensor(int address, params int[] words)
+        {
+            var zennoRex = new ZennoRex();
+            Assert.True(zennoRex.openSerialPort(Port("sensor"), "9600", "None", "8", "1"));
+            try
+            {
+                for (int i = 0; i < words.Length; i++)
+                    Assert.True(zennoRex.writeHoldingRegister(1, address + i, words[i]));
+            }
+            finally { zennoRex.closeSerialPort(); }
+        }
+
         /// <summary>The bench's JSON state, as text.</summary>
         public string State() { return File.ReadAllText(StateFile); }
+
+        /// <summary>Polls until the condition holds, and fails the test with what it waited for otherwise.</summary>
+        public static void Until(Func<bool> condition, Func<string> what, int seconds = 20)
+        {
+            Assert.True(WaitFor(condition, seconds), what());
+        }
+
+        /// <summary>Clicks a button once the screen has enabled it, as a user would.</summary>
+        public static void Click(System.Windows.Forms.Button button)
+        {
+            Until(() => button.CanSelect, () => button.Name + " is not enabled");
+            button.PerformClick();
+        }
 
         /// <summary>Polls until the condition holds or the time runs out.</summary>
         public static bool WaitFor(Func<bool> condition, int seconds = 20)
