@@ -14,8 +14,14 @@ namespace CyleTia
 
             //get certificate save location...
             string certificateDirectory = GlobalVars.CALIBRATION_CERTIFICATE_SAVE_LOCATION.ToString();
-            // Ensures exactly one trailing backslash before the file name is appended. An empty
-            // save location would throw here, since Length - 1 is -1.
+            // With no save location set, certificates go to CERTIFICATES under the current
+            // directory, as the LVDT ones do.
+            if (certificateDirectory.Length == 0)
+            {
+                certificateDirectory = Directory.GetCurrentDirectory() + "\\CERTIFICATES";
+            }
+            Directory.CreateDirectory(certificateDirectory);
+            // Ensures exactly one trailing backslash before the file name is appended.
             if ((certificateDirectory[certificateDirectory.Length - 1].ToString() != "\\"))
             {
                 certificateDirectory = certificateDirectory + "\\";
@@ -25,7 +31,7 @@ namespace CyleTia
             certificateDirectory = certificateDirectory + "CERTIFICATE_" + System.Convert.ToString(solvodor.SENSOR_SERIAL_NUMBER) + ".xlsx";
 
             //create copy...
-            My.MyProject.Computer.FileSystem.CopyFile(Directory.GetCurrentDirectory() + "\\TEMPLATE_FILES\\Certificate.xlsx", certificateDirectory);
+            My.MyProject.Computer.FileSystem.CopyFile(Directory.GetCurrentDirectory() + "\\TEMPLATE_FILES\\Certificate.xlsx", certificateDirectory, true);
             return certificateDirectory;
 
 
@@ -69,8 +75,7 @@ namespace CyleTia
                 filename = duplicateTemplate(solvodor);
 
 
-                // Starts Excel by COM class id rather than by a typed constructor.
-                oExcelApp = (Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                oExcelApp = new Excel.Application();
                 oBook = oExcelApp.Workbooks.Open(filename);
                 oExcelApp.Visible = false;
                 

@@ -215,8 +215,9 @@ namespace CyleTia
                         solvodor.TEMPERATURE_POINTS[0].point_readings[3] = System.Convert.ToDouble(loadStringSplit[19].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[0].point_readings[4] = System.Convert.ToDouble(loadStringSplit[21].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[0].calibrationComplete = true;
-                        // -1 is written for readings_mf on every restored point.
-                        solvodor.TEMPERATURE_POINTS[0].readings_mf = -1;
+                        // The saved readings are in pressure units, so every restored point has a
+                        // readings_mf of 1.
+                        solvodor.TEMPERATURE_POINTS[0].readings_mf = 1;
                         // linesRead is where the next temperature block starts, i.e. the
                         // TEMPERATURE row + 2 (24, 34 or 44).
                         linesRead = 24;
@@ -231,7 +232,7 @@ namespace CyleTia
                         solvodor.TEMPERATURE_POINTS[0].point_readings[3] = System.Convert.ToDouble(loadStringSplit[29].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[0].point_readings[4] = System.Convert.ToDouble(loadStringSplit[31].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[0].calibrationComplete = true;
-                        solvodor.TEMPERATURE_POINTS[0].readings_mf = -1;
+                        solvodor.TEMPERATURE_POINTS[0].readings_mf = 1;
                         linesRead = 34;
                     }
                     else if (loadStringSplit[42].Split(',')[0] == "TEMPERATURE:")
@@ -243,7 +244,7 @@ namespace CyleTia
                         solvodor.TEMPERATURE_POINTS[0].point_readings[3] = System.Convert.ToDouble(loadStringSplit[39].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[0].point_readings[4] = System.Convert.ToDouble(loadStringSplit[41].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[0].calibrationComplete = true;
-                        solvodor.TEMPERATURE_POINTS[0].readings_mf = -1;
+                        solvodor.TEMPERATURE_POINTS[0].readings_mf = 1;
                         linesRead = 44;
                     }
                     else
@@ -271,7 +272,7 @@ namespace CyleTia
                         solvodor.TEMPERATURE_POINTS[tcntr].point_readings[4] = System.Convert.ToDouble(loadStringSplit[linesRead + 5].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[tcntr].actualTemperature = System.Convert.ToDouble(loadStringSplit[linesRead + 6].Split(',')[1]);
                         solvodor.TEMPERATURE_POINTS[tcntr].calibrationComplete = true;
-                        solvodor.TEMPERATURE_POINTS[tcntr].readings_mf = -1;
+                        solvodor.TEMPERATURE_POINTS[tcntr].readings_mf = 1;
 
                         linesRead = linesRead + 8;
                         i += 1;
@@ -290,6 +291,9 @@ namespace CyleTia
         {
             try
             {
+                // The Mensor reads its dwell time and upper limit from GlobalVars.
+                GlobalVars.MENSOR_DWELLTIME = MENSOR_DWELL_TIME;
+                GlobalVars.MENSOR_UPPERLIMIT = MENSOR_UPPER_LIMIT;
                 OBJ_MENSOR = new Mensor(MENSOR_CHANNEL_COUNT);
                 // Closes before opening so that repeating initialisation does not leave the port
                 // held. The same pattern is used for the oven and RS485.
@@ -353,13 +357,10 @@ namespace CyleTia
                 List<int> channels;
 
 
-                // One jig per distinct COM port. Every jig gets the full distinct channel list,
-                // not only the channels used on its port.
+                // One jig per distinct COM port, with the channels of the sensors on that port.
                 ports = SOLVODOR_CAL_LIST.Select(x => x.JIG_COM_PORT).Distinct().ToList();
                 if (ports.Count == 0) { return false; }
 
-                channels = SOLVODOR_CAL_LIST.Select(solvodor => solvodor.JIG_CHANNEL_NUM).Distinct().ToList();
-                if (channels.Count == 0) { return false; }
 
                 clsTestJigs _obj = new clsTestJigs(false);
                 Classes.TestJigs.clsTestJig.eTestJigVersions version;
@@ -385,6 +386,7 @@ namespace CyleTia
 
                 for (int i = 0; i < ports.Count; i++)
                 {
+                    channels = SOLVODOR_CAL_LIST.Where(solvodor => solvodor.JIG_COM_PORT == ports[i]).Select(solvodor => solvodor.JIG_CHANNEL_NUM).Distinct().ToList();
                     _obj.addTestJig(ports[i], version, channels, 0, 0);
                 }
 
@@ -522,14 +524,14 @@ namespace CyleTia
             ACTIONS_LIST.Add(action);
         }
         /// <summary>
-        /// Returns the first action whose status is above zero and below ERROR, i.e. the earliest
-        /// active one. It throws if ACTIONS_LIST was never created.
+        /// Returns the first action whose status is above zero and below SUCCESS, i.e. the earliest
+        /// one not yet finished. It throws if ACTIONS_LIST was never created.
         /// </summary>
         public static SOLVODORCalibrateActions getLatestAction()
         {
             for (int i = 0; i < ACTIONS_LIST.Count; i++)
             {
-                if (ACTIONS_LIST[i].ACTION_STATUS.status > 0 && ACTIONS_LIST[i].ACTION_STATUS.status < SOLVODORCalibrateActionStatus.statuses.ERROR)
+                if (ACTIONS_LIST[i].ACTION_STATUS.status > 0 && ACTIONS_LIST[i].ACTION_STATUS.status < SOLVODORCalibrateActionStatus.statuses.SUCCESS)
                 {
                     return ACTIONS_LIST[i];
                 }

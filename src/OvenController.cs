@@ -135,6 +135,11 @@ namespace CyleTia
                     {
                         ovenSerialComms = new OvenComms.clsOvenSerial(OvenComms.clsOvenSerial.OvenType.HC4020, portName, 3000, 3000);
                     }
+                    else
+                    {
+                        // Reopens a connection closed by an earlier closeSerialPort.
+                        ovenSerialComms.open();
+                    }
 
                     if (ovenSerialComms.IsOpen)
                         return true;

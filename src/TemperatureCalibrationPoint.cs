@@ -10,11 +10,12 @@ namespace CyleTia
         public Double actualTemperature { get; set; }
 
         /// <summary>
-        /// Five reading slots per point. readings_mf starts at -1.
+        /// Five reading slots per point. readings_mf is the size of one reading count in pressure
+        /// units: 1 for readings kept in pressure units.
         /// </summary>
         public double[] point_readings { get; set; } = new double[5];
 
-        public double readings_mf { get; set; } = -1;
+        public double readings_mf { get; set; } = 1;
 
         public TemperatureCalibrationPoint()
         {

@@ -18,6 +18,7 @@ namespace CyleTia
             base.Dispose(disposing);
         }
 
+        internal Button btnCalibrateAndCompensate;
         internal Button btnThermalCycle;
         internal Button btnTestNewOven;
         internal Button btnMainMenu;
@@ -25,18 +26,30 @@ namespace CyleTia
         [DebuggerStepThrough()]
         private void InitializeComponent()
         {
+            btnCalibrateAndCompensate = new Button();
             btnThermalCycle = new Button();
             btnTestNewOven = new Button();
             btnMainMenu = new Button();
             SuspendLayout();
             // 
+            // btnCalibrateAndCompensate
+            // 
+            btnCalibrateAndCompensate.Cursor = Cursors.Hand;
+            btnCalibrateAndCompensate.Location = new Point(20, 20);
+            btnCalibrateAndCompensate.Name = "btnCalibrateAndCompensate";
+            btnCalibrateAndCompensate.Size = new Size(300, 45);
+            btnCalibrateAndCompensate.TabIndex = 0;
+            btnCalibrateAndCompensate.Text = "Full Calibration and Compensation";
+            btnCalibrateAndCompensate.UseVisualStyleBackColor = true;
+            btnCalibrateAndCompensate.Click += new EventHandler(btnCalibrateAndCompensate_Click);
+            // 
             // btnThermalCycle
             // 
             btnThermalCycle.Cursor = Cursors.Hand;
-            btnThermalCycle.Location = new Point(20, 20);
+            btnThermalCycle.Location = new Point(20, 80);
             btnThermalCycle.Name = "btnThermalCycle";
             btnThermalCycle.Size = new Size(300, 45);
-            btnThermalCycle.TabIndex = 0;
+            btnThermalCycle.TabIndex = 1;
             btnThermalCycle.Text = "Thermal Cycle";
             btnThermalCycle.UseVisualStyleBackColor = true;
             btnThermalCycle.Click += new EventHandler(btnThermalCycle_Click);
@@ -44,10 +57,10 @@ namespace CyleTia
             // btnTestNewOven
             // 
             btnTestNewOven.Cursor = Cursors.Hand;
-            btnTestNewOven.Location = new Point(20, 80);
+            btnTestNewOven.Location = new Point(20, 140);
             btnTestNewOven.Name = "btnTestNewOven";
             btnTestNewOven.Size = new Size(300, 45);
-            btnTestNewOven.TabIndex = 1;
+            btnTestNewOven.TabIndex = 2;
             btnTestNewOven.Text = "Test New Oven";
             btnTestNewOven.UseVisualStyleBackColor = true;
             btnTestNewOven.Click += new EventHandler(btnTestNewOven_Click);
@@ -55,10 +68,10 @@ namespace CyleTia
             // btnMainMenu
             // 
             btnMainMenu.Cursor = Cursors.Hand;
-            btnMainMenu.Location = new Point(20, 145);
+            btnMainMenu.Location = new Point(20, 205);
             btnMainMenu.Name = "btnMainMenu";
             btnMainMenu.Size = new Size(300, 45);
-            btnMainMenu.TabIndex = 2;
+            btnMainMenu.TabIndex = 3;
             btnMainMenu.Text = "Main Menu";
             btnMainMenu.UseVisualStyleBackColor = true;
             btnMainMenu.Click += new EventHandler(btnMainMenu_Click);
@@ -67,7 +80,8 @@ namespace CyleTia
             // 
             AutoScaleDimensions = new SizeF(96.0f, 96.0f);
             AutoScaleMode = AutoScaleMode.Dpi;
-            ClientSize = new Size(340, 210);
+            ClientSize = new Size(340, 270);
+            Controls.Add(btnCalibrateAndCompensate);
             Controls.Add(btnThermalCycle);
             Controls.Add(btnTestNewOven);
             Controls.Add(btnMainMenu);

@@ -22,6 +22,11 @@ namespace CyleTia
             screen.Show();
         }
 
+        private void btnCalibrateAndCompensate_Click(object sender, EventArgs e)
+        {
+            openScreen(new frmCalibrateAndCompensate());
+        }
+
         private void btnThermalCycle_Click(object sender, EventArgs e)
         {
             openScreen(new frmThermalCycle());

@@ -207,7 +207,8 @@ namespace CyleTia
 
                         }
 
-						x = objZennoRex.readAndValidate(clsModbusParameter.types.Float, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 1044);
+						// Only the external-temperature model has the voltage register.
+						x = GlobalVars.APT_MODEL == GlobalVars.AptModel.APT1000_EXT_TEMP ? objZennoRex.readAndValidate(clsModbusParameter.types.Float, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 1044) : "N/A";
 						if (x is bool)
 						{
 							UI_DISPLAY_STATUS = "FAILED READING...";
@@ -238,6 +239,9 @@ namespace CyleTia
 			// Created on this thread, so the UI timer can see objZennoRex as null for a moment; it
 			// checks for that.
 			objZennoRex = new ZennoRex();
+			// The saved Port Settings give the Mensor's channels and pressure type.
+			CALIBRATION_MENSOR_CHANNEL_COUNT = GlobalVars.MENSOR_CHANNEL_COUNT;
+			CALIBRATION_MENSOR_PRESSURETYPE = (int)GlobalVars.MENSOR_PRESSURE_TYPE;
 			objMensor = new Mensor(CALIBRATION_MENSOR_CHANNEL_COUNT);
 
             
@@ -402,8 +406,9 @@ namespace CyleTia
 								{
 									UI_DISPLAY_STATUS = "FAILED READING DECIMAL...";
 									System.Threading.Thread.Sleep(1000);
-									// Leaves the action at 2, so the whole case, header lines
-									// included, is repeated on the next pass.
+									// Ends the run like a failed point, rather than repeating it
+									// over the results file.
+									SOFTWARE_LOOP_ACTION = 98;
 									continue;
 								}
 
@@ -704,6 +709,10 @@ namespace CyleTia
 					}
 
 					System.Threading.Thread.Sleep(5000);
+					// A fault in a calibration run ends it like a failed point, rather than
+					// restarting it over the results file.
+					if (SOFTWARE_LOOP_ACTION == 2)
+						SOFTWARE_LOOP_ACTION = 98;
 				}
 			}
 		}

@@ -191,7 +191,11 @@ namespace CyleTia
 
             if (!ZENNOREX.isConnected())
             {
-                ZENNOREX.openSerialPort(GlobalVars.MAIN_COM_PORT, GlobalVars.MAIN_COM_BAUD, GlobalVars.MAIN_COM_PARITY, GlobalVars.MAIN_COM_DATA_BITS, GlobalVars.MAIN_COM_STOP_BITS);
+                if (!ZENNOREX.openSerialPort(GlobalVars.MAIN_COM_PORT, GlobalVars.MAIN_COM_BAUD, GlobalVars.MAIN_COM_PARITY, GlobalVars.MAIN_COM_DATA_BITS, GlobalVars.MAIN_COM_STOP_BITS))
+                {
+                    UI_STATUS = "Failed to connect";
+                    return;
+                }
                 // Gives the port time to settle before the first request.
                 Thread.Sleep(1000);
             }
@@ -452,6 +456,8 @@ namespace CyleTia
             if (res is bool)
             {
                 MessageBox.Show("ERROR: Could not read pressure.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // The point is no longer being worked on.
+                testPoints[CURRENT_TEST_POINT].status = 0;
                 // Setting the index to 99 both ends the wait loop in pressureTest and marks the
                 // run as failed; any marker used here must stay at least testPoints.Length.
                 CURRENT_TEST_POINT = 99;

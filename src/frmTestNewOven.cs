@@ -106,22 +106,17 @@ namespace CyleTia
                             if (!OVEN_COMS.isConnected())
                             {
                                 // Connect COM port
-                                if (OVEN_COMS.openSerialPort(GUI_COMPORT, GUI_BAUD, "None", "8", "1"))
-                                {
-                                    // Next stage
-                                    CURRENT_MODE = 2; // Continuous Monitoring
-                                }
-                                else
-                                {
-                                    // Disconnected
-                                    CURRENT_MODE = 0; // Idle
-                                }
+                                // A close asked for meanwhile (mode 5) is kept.
+                                bool connected = OVEN_COMS.openSerialPort(GUI_COMPORT, GUI_BAUD, "None", "8", "1");
+                                if (CURRENT_MODE == 1)
+                                    CURRENT_MODE = connected ? 2 : 0; // Continuous Monitoring or Idle
                             }
                         }
                         catch (Exception)
                         {
                             // Disconnected
-                            CURRENT_MODE = 0; // Idle
+                            if (CURRENT_MODE == 1)
+                                CURRENT_MODE = 0; // Idle
                         }
                         break;
 
@@ -141,9 +136,10 @@ namespace CyleTia
                         try
                         {
                             // Read temperature
-                            var temperatureReading = OVEN_COMS.readAndValidate(clsModbusParameter.types.Int32, GUI_MODBUSID_BYTE, 0x01);
+                            var temperatureReading = OVEN_COMS.readAndValidate(clsModbusParameter.types.Int16, GUI_MODBUSID_BYTE, 0x01);
                             // A bool result is treated as a failed read. Any other result is taken
-                            // as an Int32 count of tenths.
+                            // as a 16-bit count of tenths: temperature and humidity sit in the
+                            // neighbouring registers 1 and 2.
                             if (temperatureReading is bool)
                             {
                                 CURRENT_READING_TEMPERATURE = "Error";
@@ -152,12 +148,12 @@ namespace CyleTia
                             {
                                 // One decimal place is fixed here. For example, a raw 253 is shown
                                 // as "25.3 C".
-                                CURRENT_READING_TEMPERATURE = ((int)temperatureReading * 0.1d).ToString() + " C";
+                                CURRENT_READING_TEMPERATURE = ((short)temperatureReading * 0.1d).ToString() + " C";
                                 temperatureError = false;
                             }
 
                             // Read humidity
-                            var humidityReading = OVEN_COMS.readAndValidate(clsModbusParameter.types.Int32, GUI_MODBUSID_BYTE, 0x02);
+                            var humidityReading = OVEN_COMS.readAndValidate(clsModbusParameter.types.Int16, GUI_MODBUSID_BYTE, 0x02);
                             if (humidityReading is bool)
                             {
                                 CURRENT_READING_HUMIDITY = "Error";
@@ -166,7 +162,7 @@ namespace CyleTia
                             {
                                 // The same tenths scaling applies, so a raw 456 is shown as "45.6
                                 // %".
-                                CURRENT_READING_HUMIDITY = ((int)humidityReading * 0.1d).ToString() + " %";
+                                CURRENT_READING_HUMIDITY = ((short)humidityReading * 0.1d).ToString() + " %";
                                 humidityError = false;
                             }
                         }
@@ -198,7 +194,7 @@ namespace CyleTia
                         try
                         {
                             // Write the new temperature value
-                            OVEN_COMS.writeHoldingRegister(GUI_MODBUSID_BYTE, 0x0A, short.Parse((Conversions.ToDouble(GUI_NEW_TEMPERATURE) * Math.Pow(10.0d, Convert.ToInt32(GUI_NEW_DECIMALPLACES))).ToString()), false);
+                            OVEN_COMS.writeHoldingRegister(GUI_MODBUSID_BYTE, 0x0A, Convert.ToInt16(Math.Round(Conversions.ToDouble(GUI_NEW_TEMPERATURE) * Math.Pow(10.0d, Convert.ToInt32(GUI_NEW_DECIMALPLACES)))), false);
                             // Each write is followed by a one-second pause, and the coils are sent
                             // only after the register write has succeeded. An exception at any
                             // step skips all later writes.
@@ -216,13 +212,15 @@ namespace CyleTia
                             OVEN_COMS.writeDiscreteCoil(GUI_MODBUSID_BYTE, 0x0056, true, false);
                             Thread.Sleep(1000);
 
-                            // Continuous Monitoring
-                            CURRENT_MODE = 2;
+                            // Continuous Monitoring, unless a close was asked for meanwhile
+                            if (CURRENT_MODE == 3)
+                                CURRENT_MODE = 2;
                         }
                         catch (Exception ex)
                         {
                             // Continuous Monitoring
-                            CURRENT_MODE = 2;
+                            if (CURRENT_MODE == 3)
+                                CURRENT_MODE = 2;
                         }
                         // Success and failure both return to monitoring, so the screen gives no
                         // sign that the set failed.
@@ -250,8 +248,9 @@ namespace CyleTia
                         {
                         }
 
-                        // Next stage
-                        CURRENT_MODE = 0; // Idle
+                        // Next stage, unless a close was asked for meanwhile
+                        if (CURRENT_MODE == 4)
+                            CURRENT_MODE = 0; // Idle
                         break;
 
                     //-----------------------------------------------------------------

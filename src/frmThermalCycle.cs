@@ -45,6 +45,8 @@ namespace CyleTia
 
         private Stage currentStage = Stage.Start;
         private bool navigating;
+        /// <summary>Set once deinit has run: the worker stops at its next check and deinit does not run twice.</summary>
+        private bool stopped;
         private clsThermalCycleConfig config;
         private OvenController ovenController;
 
@@ -357,6 +359,9 @@ namespace CyleTia
         /// </summary>
         private void deinit()
         {
+            if (this.stopped) { return; }
+            this.stopped = true;
+
             // Close the oven's serial port connection
             if (this.ovenController != null)
             {
@@ -420,6 +425,7 @@ namespace CyleTia
             // without using the remaining rounds.
             for (int reinit = 0; reinit < 3; reinit++)
             {
+                if (this.stopped) { return false; }
                 // Tries setting the new temperature a few times before trying to reinit serial connection
                 for (int tempSetCount = 0; tempSetCount < 5; tempSetCount++)
                 {
@@ -471,6 +477,8 @@ namespace CyleTia
                 // The relay error flag is checked at least every 10 ms, so a jig fault ends the
                 // hold early instead of waiting out the full time.
                 if (this.config.TestJigs.error) { return ErrorCodes.TestJig_Relay_Fail; }
+                // A closed screen ends the cycle too.
+                if (this.stopped) { return ErrorCodes.Unknown; }
 
                 // Sleep to avoid excessive checks
                 Thread.Sleep(10);
@@ -602,6 +610,9 @@ namespace CyleTia
 
         private void error(ErrorCodes errorCode)
         {
+            // After the screen has closed there is no one to tell.
+            if (this.stopped) { return; }
+
             // When the flag is set and the oven fails to set, the debug log in the TEMP folder is
             // opened in Notepad for inspection.
             if (GlobalVars.O1DM && errorCode == ErrorCodes.Oven_Set_Fail)

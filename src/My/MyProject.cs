@@ -22,6 +22,8 @@ namespace CyleTia.My
 
             private static frmAPTUtilities _frmAPTUtilities;
             public static frmAPTUtilities frmAPTUtilities { get { return getInstance(ref _frmAPTUtilities); } }
+            private static frmCalibrateAndCompensateProgress _frmCalibrateAndCompensateProgress;
+            public static frmCalibrateAndCompensateProgress frmCalibrateAndCompensateProgress { get { return getInstance(ref _frmCalibrateAndCompensateProgress); } }
             private static frmAPTTempUtilities _frmAPTTempUtilities;
             public static frmAPTTempUtilities frmAPTTempUtilities { get { return getInstance(ref _frmAPTTempUtilities); } }
         }

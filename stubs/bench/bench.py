@@ -211,6 +211,26 @@ class Apt1000(ModbusSlave):
                 self.cal[point] = (self.raw(), self.reg32(442 + 2 * point) / 10 ** self.regs.get(28, 0))
 
 
+class AptBus(ModbusSlave):
+    """RS-485 bus of APT1000 sensors: each unit id answers as its own sensor; the Keithley's loop
+    is on the sensor last addressed (the one the jig connects)."""
+
+    def __init__(self):
+        super().__init__()
+        self.sensors = {}
+        self.current = self.sensor(1)
+
+    def sensor(self, unit):
+        return self.sensors.setdefault(unit, Apt1000())
+
+    def handle(self, unit, fc, addr, value, data):
+        self.current = self.sensor(unit)
+        return self.current.handle(unit, fc, addr, value, data)
+
+    def milliamps(self):
+        return self.current.milliamps()
+
+
 class Lvdt(ModbusSlave):
     """LVDT sensors behind one Modbus unit: each access first selects a sensor number. Values are
     kept per selected sensor (and calibration point) and read back word for word; status register
@@ -285,13 +305,15 @@ class Lvdt(ModbusSlave):
 
 
 class Oven2(ModbusSlave):
-    """Modbus oven (unit 2): setpoint in register 10 (tenths), started by coils 80/82/86; reads back
+    """Modbus oven (unit 2): setpoint in register 10 (tenths), started by coils 80/82 then 86; reads back
     temperature and humidity in tenths at registers 1 and 2."""
 
-    def changed(self):
-        if self.coils.get(80) and self.coils.get(82) and self.coils.get(86):
+    def handle(self, unit, fc, addr, value, data):
+        reply = super().handle(unit, fc, addr, value, data)
+        if fc == 5 and addr == 86 and self.coils.get(80) and self.coils.get(82) and self.coils.get(86):
             sp = self.regs.get(10, 0)
             set_oven("V2", (sp - 65536 if sp & 0x8000 else sp) / 10.0)
+        return reply
 
     def read(self, addr):
         live = {1: int(round(WORLD["temperature"] * 10)) & 0xFFFF, 2: 450}
@@ -300,7 +322,7 @@ class Oven2(ModbusSlave):
 
 def set_oven(kind, setpoint):
     WORLD["temperature"] = setpoint
-    STATE["oven"] = {"type": kind, "setpoint": setpoint}
+    STATE["oven"] = {"type": kind, "setpoint": setpoint, "history": STATE["oven"].get("history", [])[-19:] + [setpoint]}
     save()
 
 
@@ -500,7 +522,7 @@ def main():
     parser.add_argument("--state", default=None)
     args = parser.parse_args()
     STATE_FILE = args.state
-    sensor = Apt1000()
+    sensor = AptBus()
     devices = {"sensor": sensor, "lvdt": Lvdt(), "mensor": Mensor(), "keithley": Keithley(sensor),
                "oven1": Oven1(), "oven2": Oven2(), "oven3": OvenCts(), "oven4": OvenHc4020(),
                "jig1": Jig(1), "jig2": Jig(2), "jig3": Jig(3), "jig4": Jig(4)}

@@ -60,6 +60,15 @@ namespace CyleTia.Tests
             finally { zennoRex.closeSerialPort(); }
         }
 
+        /// <summary>Sets the oven (the Modbus one) through the program's OvenController; the sensors follow it.</summary>
+        public void SetOven(double temperature)
+        {
+            var oven = new OvenController();
+            Assert.True(oven.openSerialPort(Port("oven2"), 2));
+            try { Assert.True(oven.setNewTemperature(temperature)); }
+            finally { oven.closeSerialPort(); }
+        }
+
         public void WriteSensor(int address, params int[] words)
         {
             var zennoRex = new ZennoRex();
@@ -79,6 +88,12 @@ namespace CyleTia.Tests
         public static void Until(Func<bool> condition, Func<string> what, int seconds = 20)
         {
             Assert.True(WaitFor(condition, seconds), what());
+        }
+
+        /// <summary>A screen's own (private) field, such as a control its designer keeps private.</summary>
+        public static T Get<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(screen);
         }
 
         /// <summary>Clicks a button once the screen has enabled it, as a user would.</summary>

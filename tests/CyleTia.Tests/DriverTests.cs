@@ -77,7 +77,7 @@ namespace CyleTia.Tests
             try
             {
                 Assert.True(oven.setNewTemperature(-12.5));
-                Assert.True(Bench.WaitFor(() => bench.State().Contains("\"type\": \"" + kind + "\", \"setpoint\": -12.5")), bench.State());
+                Assert.True(Bench.WaitFor(() => bench.State().Contains("\"type\": \"" + kind + "\", \"setpoint\": -12.5,")), bench.State());
             }
             finally { oven.closeSerialPort(); }
         }

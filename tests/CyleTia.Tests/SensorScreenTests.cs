@@ -26,6 +26,7 @@ namespace CyleTia.Tests
         [Fact]
         public void OverviewShowsLiveValuesAndSavesTheEditedRegisters()
         {
+            bench.SetOven(20);
             var menu = MainMenuTests.ShowMenu();
             menu.chkAdminMode.Checked = true;
             try
