@@ -61,6 +61,7 @@ namespace CyleTia
             lblStatus.Size = new Size(600, 24);
             lblStatus.TabIndex = 2;
             lblStatus.Text = "Status: Starting...";
+            lblStatus.UseMnemonic = false;
             // 
             // btnMainMenu
             // 

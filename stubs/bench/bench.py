@@ -141,7 +141,7 @@ class Apt1000(ModbusSlave):
     def compensated(self):
         raw = self.raw()
         pts = sorted(self.cal.values())
-        value = raw
+        value = raw - pts[0][0] + pts[0][1] if len(pts) == 1 else raw  # one point corrects the offset
         if len(pts) >= 2:
             i = 0
             while i < len(pts) - 2 and raw > pts[i + 1][0]:

@@ -20,4 +20,5 @@ trap 'kill $bench' EXIT
 until grep -q "bench ready" "$log"; do sleep 0.2; done
 cat "$log"
 [ -f "$root/src/bin/Debug/net48/CyleTia.exe" ] || dotnet build "$root/src/CyleTia.csproj"
-LD_PRELOAD="$shim" VISA_DEVICE=/dev/ttyUSB-keithley mono "$root/src/bin/Debug/net48/CyleTia.exe"
+cd "$root/src/bin/Debug/net48"
+LD_PRELOAD="$shim" VISA_DEVICE=/dev/ttyUSB-keithley mono CyleTia.exe

@@ -33,7 +33,7 @@ namespace CyleTia.Tests
             try
             {
                 var utilities = OpenUtilities(menu);
-                foreach (var pair in new (Button, Type)[] { (utilities.btnThermalCycle, typeof(frmThermalCycle)), (utilities.btnTestNewOven, typeof(frmTestNewOven)) })
+                foreach (var pair in new (Button, Type)[] { (utilities.btnCalibrateAndCompensate, typeof(frmCalibrateAndCompensate)), (utilities.btnThermalCycle, typeof(frmThermalCycle)), (utilities.btnTestNewOven, typeof(frmTestNewOven)) })
                 {
                     Form screen = MainMenuTests.OpenFrom(utilities, pair.Item1);
                     Assert.IsType(pair.Item2, screen);
