@@ -66,10 +66,9 @@ namespace CyleTia
             // by Convert.ToInt32, which rounds halves to even, so 2.5 gives 2.
             double target_press_psi = target_press / 10.197;
             double delta_press = actual_press - target_press;
-            // The deviation cell keeps the first three characters of the F3 text: 0.123 gives
-            // "0.1" and 12.345 gives "12.". A gain of -99.0 leaves the last field empty.
+            // The deviation keeps three decimals. A gain of -99.0 leaves the last field empty.
             string[] strs = new string[] { Convert.ToInt32(target_press).ToString(), Convert.ToInt32(target_press_psi).ToString(),
-                    Convert.ToInt32(actual_press).ToString(), Convert.ToInt32(delta_press).ToString(), actual_ma.ToString("F2"), deviation.ToString("F3").Substring(0,3),
+                    Convert.ToInt32(actual_press).ToString(), Convert.ToInt32(delta_press).ToString(), actual_ma.ToString("F2"), deviation.ToString("F3"),
                     passed_str, (syvono_gain == -99.0 ? "" : syvono_gain.ToString("F8")) };
             // Fields are joined with commas and split again later. A comma inside any field,
             // including a decimal comma from the current culture, shifts the columns.
@@ -146,7 +145,7 @@ namespace CyleTia
                         writeCell("E" + row, strs[3]);
                         writeCell("F" + row, strs[4]);
                         writeCell("G" + row, strs[5]);
-                        writeCell("H" + row, " ");
+                        writeCell("H" + row, strs[6]);
                         writeCell("I" + row, strs[7]);
                     }
                 }

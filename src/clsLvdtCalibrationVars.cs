@@ -97,8 +97,15 @@ namespace CyleTia
 				return false;
 			}
 
-			//Initialising treeview-related lists
-			initialiseLists();
+			//Initialising treeview-related lists; a sensor whose points do not fit them rejects the file
+			try
+			{
+				initialiseLists();
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 
 			//Create Results Files as part of the intial config-setup
 			if (!Directory.Exists("LVDT_CAL_RESULTS"))
@@ -181,9 +188,10 @@ namespace CyleTia
 					for (int n = 0; n < 5; n++)
 					{
 						tempLine = recovery_getNextTemperatureLine(lines, tempLine + 1);
+						// No further block: the later points stay to be read.
 						if (tempLine == 0)
 						{
-							continue;
+							break;
 						}
 						lvdtTempCompPoint point = lvdt.TEMP_COMP_POINTS[n + 1];
 						point.ACTUAL_TEMPERATURE = Convert.ToDouble(lines[tempLine].Split(',')[1]);
@@ -217,6 +225,9 @@ namespace CyleTia
 		{
 			try
 			{
+				// The Mensor reads its dwell time and upper limit from GlobalVars.
+				GlobalVars.MENSOR_DWELLTIME = MENSOR_DWELL_TIME;
+				GlobalVars.MENSOR_UPPERLIMIT = MENSOR_UPPER_LIMIT;
 				MENSOR_COMMS = new Mensor(MENSOR_CHANNEL_COUNT);
 				return MENSOR_COMMS.openSerialPort(COM_PORT_MENSOR);
 			}
@@ -244,6 +255,10 @@ namespace CyleTia
 		{
 			try
 			{
+				// OvenController reads its isothermal thresholds from CalibrationVars.
+				CalibrationVars.OVEN_TARGET_THRESHOLD = OVEN_TARGET_THRESHOLD;
+				CalibrationVars.OVEN_ISOTHERMAL_THRESHOLD = OVEN_ISOTHERMAL_THRESHOLD;
+				CalibrationVars.OVEN_ISOTHERMAL_DWELL_TIME = OVEN_ISOTHERMAL_DWELL_TIME;
 				OVEN_COMMS = new OvenController();
 				return OVEN_COMMS.openSerialPort(COM_PORT_OVEN, OVEN_TYPE);
 			}

@@ -19,6 +19,7 @@ namespace CyleTia
         }
 
         internal Button btnCalibrateAndCompensate;
+        internal Button btnLvdtCalibration;
         internal Button btnThermalCycle;
         internal Button btnTestNewOven;
         internal Button btnMainMenu;
@@ -27,6 +28,7 @@ namespace CyleTia
         private void InitializeComponent()
         {
             btnCalibrateAndCompensate = new Button();
+            btnLvdtCalibration = new Button();
             btnThermalCycle = new Button();
             btnTestNewOven = new Button();
             btnMainMenu = new Button();
@@ -43,13 +45,24 @@ namespace CyleTia
             btnCalibrateAndCompensate.UseVisualStyleBackColor = true;
             btnCalibrateAndCompensate.Click += new EventHandler(btnCalibrateAndCompensate_Click);
             // 
+            // btnLvdtCalibration
+            // 
+            btnLvdtCalibration.Cursor = Cursors.Hand;
+            btnLvdtCalibration.Location = new Point(20, 80);
+            btnLvdtCalibration.Name = "btnLvdtCalibration";
+            btnLvdtCalibration.Size = new Size(300, 45);
+            btnLvdtCalibration.TabIndex = 1;
+            btnLvdtCalibration.Text = "LVDT Calibration and Compensation";
+            btnLvdtCalibration.UseVisualStyleBackColor = true;
+            btnLvdtCalibration.Click += new EventHandler(btnLvdtCalibration_Click);
+            // 
             // btnThermalCycle
             // 
             btnThermalCycle.Cursor = Cursors.Hand;
-            btnThermalCycle.Location = new Point(20, 80);
+            btnThermalCycle.Location = new Point(20, 140);
             btnThermalCycle.Name = "btnThermalCycle";
             btnThermalCycle.Size = new Size(300, 45);
-            btnThermalCycle.TabIndex = 1;
+            btnThermalCycle.TabIndex = 2;
             btnThermalCycle.Text = "Thermal Cycle";
             btnThermalCycle.UseVisualStyleBackColor = true;
             btnThermalCycle.Click += new EventHandler(btnThermalCycle_Click);
@@ -57,10 +70,10 @@ namespace CyleTia
             // btnTestNewOven
             // 
             btnTestNewOven.Cursor = Cursors.Hand;
-            btnTestNewOven.Location = new Point(20, 140);
+            btnTestNewOven.Location = new Point(20, 200);
             btnTestNewOven.Name = "btnTestNewOven";
             btnTestNewOven.Size = new Size(300, 45);
-            btnTestNewOven.TabIndex = 2;
+            btnTestNewOven.TabIndex = 3;
             btnTestNewOven.Text = "Test New Oven";
             btnTestNewOven.UseVisualStyleBackColor = true;
             btnTestNewOven.Click += new EventHandler(btnTestNewOven_Click);
@@ -68,10 +81,10 @@ namespace CyleTia
             // btnMainMenu
             // 
             btnMainMenu.Cursor = Cursors.Hand;
-            btnMainMenu.Location = new Point(20, 205);
+            btnMainMenu.Location = new Point(20, 265);
             btnMainMenu.Name = "btnMainMenu";
             btnMainMenu.Size = new Size(300, 45);
-            btnMainMenu.TabIndex = 3;
+            btnMainMenu.TabIndex = 4;
             btnMainMenu.Text = "Main Menu";
             btnMainMenu.UseVisualStyleBackColor = true;
             btnMainMenu.Click += new EventHandler(btnMainMenu_Click);
@@ -80,8 +93,9 @@ namespace CyleTia
             // 
             AutoScaleDimensions = new SizeF(96.0f, 96.0f);
             AutoScaleMode = AutoScaleMode.Dpi;
-            ClientSize = new Size(340, 270);
+            ClientSize = new Size(340, 330);
             Controls.Add(btnCalibrateAndCompensate);
+            Controls.Add(btnLvdtCalibration);
             Controls.Add(btnThermalCycle);
             Controls.Add(btnTestNewOven);
             Controls.Add(btnMainMenu);

@@ -27,6 +27,11 @@ namespace CyleTia
             openScreen(new frmCalibrateAndCompensate());
         }
 
+        private void btnLvdtCalibration_Click(object sender, EventArgs e)
+        {
+            openScreen(new frmLvdtCalibration());
+        }
+
         private void btnThermalCycle_Click(object sender, EventArgs e)
         {
             openScreen(new frmThermalCycle());

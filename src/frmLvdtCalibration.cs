@@ -887,7 +887,7 @@ namespace CyleTia {
                 return;
             }
 
-            frmAPTUtilities frmUtils = new frmAPTUtilities();
+            frmAPTUtilities frmUtils = My.MyProject.Forms.frmAPTUtilities;
             frmUtils.Show();
         }
 

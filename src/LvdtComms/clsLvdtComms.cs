@@ -234,7 +234,7 @@ namespace CyleTia.LvdtComms
                     {
                         return false;
                     }
-                    clsModbusParameter mapParam = this.modbusMap.modbusWords[mapAddress];
+                    clsModbusParameter mapParam = this.modbusMap.modbusCoils[mapAddress];
 
 
 

@@ -258,7 +258,7 @@ class Lvdt(ModbusSlave):
     def pressure_of(self, sensor):
         raw = self.raw()
         pts = sorted(self.cal.get(sensor, {}).values())
-        value = raw
+        value = raw - pts[0][0] + pts[0][1] if len(pts) == 1 else raw  # one point corrects the offset
         if len(pts) >= 2:
             i = 0
             while i < len(pts) - 2 and raw > pts[i + 1][0]:
@@ -299,8 +299,7 @@ class Lvdt(ModbusSlave):
                     self.regs[41] = 0
                 elif base == 16 and offset == n - 1:
                     self.regs[41] = 0
-            else:
-                self.regs[a] = w
+            self.regs[a] = w  # selectors and point numbers are looked up here
         self.changed()
 
 

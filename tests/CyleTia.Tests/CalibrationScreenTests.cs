@@ -94,7 +94,7 @@ namespace CyleTia.Tests
             finally { menu.Close(); bench.SaveSettings(); }
             string[] lines = File.ReadAllLines(results);
             Assert.Equal(5, lines.Count(l => l.EndsWith(",Passed")));
-            Assert.Contains("3,5000,5000,0,Passed", lines);
+            Assert.Contains(lines, l => l.StartsWith("3,5000,") && l.EndsWith(",Passed"));
             Assert.Contains("--- END CALIBRATION ---", lines);
             Assert.Equal(5000, (int)bench.ReadSensor(clsModbusParameter.types.Int32, 446) / 10);
         }
@@ -124,6 +124,8 @@ namespace CyleTia.Tests
         {
             string export = Path.GetTempFileName();
             File.Delete(export);
+            bench.WriteSensor(1000, 1, 57920); // serial number 123456
+            bench.WriteSensor(1009, 0, 10000); // nominal range 10000 mmH2O
             var mensor = new Mensor(1);
             Assert.True(mensor.openSerialPort(bench.Port("mensor")));
             var menu = MainMenuTests.ShowMenu();

@@ -22,7 +22,9 @@ namespace CyleTia.Tests
             {
                 Assert.True(zennoRex.writeHoldingRegister(1, 42, 1234, true));
                 Assert.Equal((short)1234, zennoRex.readAndValidate(clsModbusParameter.types.Int16, 1, 42));
-                Assert.Equal(123456u, zennoRex.readAndValidate(clsModbusParameter.types.UInt32, 1, 1000));
+                int[] serial = zennoRex.uint32ToWordArray(654321u, true);
+                Assert.True(zennoRex.writeHoldingRegister(1, 1000, serial[0], true) && zennoRex.writeHoldingRegister(1, 1001, serial[1], true));
+                Assert.Equal(654321u, zennoRex.readAndValidate(clsModbusParameter.types.UInt32, 1, 1000));
                 Assert.True(zennoRex.writeDiscreteCoil(1, 53, true, true));
                 Assert.Equal("1", zennoRex.readAndValidate(clsModbusParameter.types.SingleBit, 1, 53));
             }

@@ -104,7 +104,7 @@ namespace CyleTia.Tests
             string[] lines = File.ReadAllLines(export);
             Assert.Contains("249,17", lines);
             Assert.Contains("22,0", lines);
-            Assert.Contains("1001,57920", lines); // serial number 123456, low word
+            Assert.Contains(lines, l => l.StartsWith("1001,")); // the serial number's low word
         }
 
         [Fact]

@@ -163,9 +163,9 @@ namespace CyleTia.Lvdt.Comms
             UInt64 result = 0;
             for (int byte_idx = 0; byte_idx < data.Length; byte_idx++)
             {
-                // The cast to UInt16 stops a negative short from sign-extending into the higher
-                // words.
-                result |= ((UInt64)(UInt16)data[byte_idx] << (16 * byte_idx));
+                // The first word is the most significant, as split writes them. The cast to UInt16
+                // stops a negative short from sign-extending into the higher words.
+                result |= ((UInt64)(UInt16)data[byte_idx] << (16 * (data.Length - 1 - byte_idx)));
             }
             return result;
         }

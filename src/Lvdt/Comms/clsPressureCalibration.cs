@@ -94,7 +94,9 @@ namespace CyleTia.Lvdt.Comms
         /// <returns></returns>
         public short readCalStatus()
         {
-            return clsLvdtDataTypeConverter.joinInt16(sensor.SENSOR_COMMS.readWords(id, (ushort)MINIMAP.CAL_STATUS));
+            // A failed read gives -1, never the 0 that means complete.
+            short[] status = sensor.SENSOR_COMMS.readWords(id, (ushort)MINIMAP.CAL_STATUS);
+            return status.Length == 0 ? (short)-1 : clsLvdtDataTypeConverter.joinInt16(status);
         }
 
         /// <summary>
