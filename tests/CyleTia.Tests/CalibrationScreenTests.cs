@@ -14,13 +14,6 @@ namespace CyleTia.Tests
         private readonly Bench bench;
         public CalibrationScreenTests(Bench bench) { this.bench = bench; }
 
-        private static void CloseTo(Form screen, Form back)
-        {
-            bool done = false;
-            Dialogs.Dismiss(() => { screen.Close(); done = Bench.WaitFor(() => screen.IsDisposed && back.Visible, 60); }, DialogResult.No);
-            Assert.True(done, screen.Name + " did not close back to " + back.Name);
-        }
-
         [Fact]
         public void LiveDisplayShowsTheSensorAndLogsToFile()
         {
@@ -49,7 +42,7 @@ namespace CyleTia.Tests
                 Bench.WaitFor(() => false, 3);
                 Assert.Equal(rows, File.ReadAllLines(log).Length);
                 outputLog.Close();
-                CloseTo(calibration, menu);
+                MainMenuTests.CloseTo(calibration, menu);
             }
             finally { menu.Close(); }
             string[] lines = File.ReadAllLines(log);
@@ -89,7 +82,7 @@ namespace CyleTia.Tests
                 var calibration = StartCalibration(menu, "CALTEST");
                 Bench.Until(() => calibration.SOFTWARE_LOOP_ACTION != 2, () => calibration.UI_DISPLAY_STATUS, 180);
                 Assert.Equal(1, calibration.SOFTWARE_LOOP_ACTION);
-                CloseTo(calibration, menu);
+                MainMenuTests.CloseTo(calibration, menu);
             }
             finally { menu.Close(); bench.SaveSettings(); }
             string[] lines = File.ReadAllLines(results);
@@ -145,7 +138,7 @@ namespace CyleTia.Tests
                     Dialogs.Dismiss(() => Dialogs.SaveAs(export, () =>
                         Bench.Until(() => (int)field("CURRENT_TEST_POINT") == i + 1 && (i < 4 || (bool)field("HAS_EXPORTED")), () => (string)field("UI_STATUS"))), DialogResult.Yes);
                 }
-                CloseTo(test, menu);
+                MainMenuTests.CloseTo(test, menu);
             }
             finally { menu.Close(); mensor.vent_mensor(); mensor.closeSerialPort(); }
             string[] lines = File.ReadAllLines(export);

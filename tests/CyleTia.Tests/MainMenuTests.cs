@@ -23,6 +23,18 @@ namespace CyleTia.Tests
             return screen;
         }
 
+        /// <summary>
+        /// Closes a screen as the user does, once it is idle, answering No to what it asks (such as
+        /// exporting), and waits until it has gone and the screen it returns to is shown.
+        /// </summary>
+        internal static void CloseTo(Form screen, Form back, Func<bool> idle = null)
+        {
+            if (idle != null) Bench.Until(idle, () => screen.Name + " stays busy");
+            bool done = false;
+            Dialogs.Dismiss(() => { screen.Close(); done = Bench.WaitFor(() => screen.IsDisposed && back.Visible, 60); }, DialogResult.No);
+            Assert.True(done, screen.Name + " did not close back to " + back.Name);
+        }
+
         internal static Form1 ShowMenu()
         {
             var menu = new Form1();
@@ -46,9 +58,7 @@ namespace CyleTia.Tests
                     Form screen = OpenFrom(menu, pair.Item1);
                     Assert.IsType(pair.Item2, screen);
                     Bench.WaitFor(() => false, 2); // let the screen connect before it is closed
-                    bool back = false;
-                    Dialogs.Dismiss(() => { screen.Close(); back = Bench.WaitFor(() => menu.Visible && screen.IsDisposed); }, DialogResult.No);
-                    Assert.True(back, pair.Item2.Name);
+                    CloseTo(screen, menu);
                 }
             }
             finally { menu.Close(); }

@@ -15,14 +15,6 @@ namespace CyleTia.Tests
         private readonly Bench bench;
         public SensorScreenTests(Bench bench) { this.bench = bench; }
 
-        private static void CloseTo(Form screen, Form back, Func<bool> idle = null)
-        {
-            if (idle != null) Bench.Until(idle, () => screen.Name + " stays busy");
-            bool done = false;
-            Dialogs.Dismiss(() => { screen.Close(); done = Bench.WaitFor(() => screen.IsDisposed && back.Visible); }, DialogResult.No);
-            Assert.True(done, screen.Name + " did not close back to " + back.Name);
-        }
-
         [Fact]
         public void OverviewShowsLiveValuesAndSavesTheEditedRegisters()
         {
@@ -38,7 +30,7 @@ namespace CyleTia.Tests
                 overview.txtNewTankCapacity.Text = "2500";
                 Bench.Click(overview.btnSaveChanges);
                 Bench.Until(() => overview.UI_STATUS == "Save complete", () => overview.UI_STATUS);
-                CloseTo(overview, menu);
+                MainMenuTests.CloseTo(overview, menu);
             }
             finally { menu.Close(); bench.SaveSettings(); }
             Assert.Equal((short)1025, bench.ReadSensor(types.Int16, 6));
@@ -98,7 +90,7 @@ namespace CyleTia.Tests
                 map.UI_EXPORTCSV_FILENAME = export;
                 map.SOFTWARE_LOOP_ACTION = 6;
                 Bench.Until(() => map.SOFTWARE_LOOP_ACTION == 0, () => "() => map.SOFTWARE_LOOP_ACTION == 0", 60);
-                CloseTo(map, menu, () => map.SOFTWARE_LOOP_ACTION == 0);
+                MainMenuTests.CloseTo(map, menu, () => map.SOFTWARE_LOOP_ACTION == 0);
             }
             finally { menu.Close(); }
             string[] lines = File.ReadAllLines(export);
@@ -120,7 +112,7 @@ namespace CyleTia.Tests
                 Dialogs.Dismiss(() => { Bench.Click(map.btnSaveChanges); }, DialogResult.Yes);
                 Bench.Until(() => map.UI_STATUS == "Save complete" || map.UI_STATUS.StartsWith("ERROR"), () => map.UI_STATUS, 120);
                 Assert.True(map.UI_STATUS == "Save complete", map.UI_STATUS);
-                CloseTo(map, menu, () => map.SOFTWARE_LOOP_ACTION == 0);
+                MainMenuTests.CloseTo(map, menu, () => map.SOFTWARE_LOOP_ACTION == 0);
             }
             finally { menu.Close(); }
             Assert.Equal((ushort)33, bench.ReadSensor(types.UInt16, 249));
@@ -137,7 +129,7 @@ namespace CyleTia.Tests
                 Assert.Equal(GlobalVars.ModbusMapType.TEMPERATURE, GlobalVars.MODBUS_MAP_TYPE);
                 Assert.Equal(GlobalVars.generateTemperatureModbusParameterList().Count, map.UI_MODBUS_MAP.Count);
                 Bench.Until(() => map.UI_STATUS == "Finished reading", () => map.UI_STATUS);
-                CloseTo(map, utilities, () => map.SOFTWARE_LOOP_ACTION == 0);
+                MainMenuTests.CloseTo(map, utilities, () => map.SOFTWARE_LOOP_ACTION == 0);
                 Bench.Click(utilities.btnMainMenu);
                 Bench.Until(() => menu.Visible && utilities.IsDisposed, () => "() => menu.Visible && utilities.IsDisposed");
             }
@@ -159,7 +151,7 @@ namespace CyleTia.Tests
                 alarms.CheckBox3.Checked = true;
                 string said = Dialogs.Dismiss(() => { Bench.Click(alarms.btnSave); Bench.WaitFor(() => alarms.RESULT_SUCCESS == 1 && alarms.SOFTWARE_LOOP_ACTION == 0); });
                 Assert.True(alarms.RESULT_SUCCESS == 1, said + "|" + alarms.RESULT_SUCCESS + "|" + alarms.SOFTWARE_LOOP_ACTION);
-                CloseTo(alarms, menu, () => alarms.SOFTWARE_LOOP_ACTION == 0);
+                MainMenuTests.CloseTo(alarms, menu, () => alarms.SOFTWARE_LOOP_ACTION == 0);
             }
             finally { menu.Close(); }
             Assert.Equal((short)1250, bench.ReadSensor(types.Int16, 42));
@@ -183,7 +175,7 @@ namespace CyleTia.Tests
                 output.numScaledPressureSpan.Value = 250.25m;
                 string said = Dialogs.Dismiss(() => { Bench.Click(output.btnSave); Bench.WaitFor(() => output.RESULT_SUCCESS >= 0 && output.SOFTWARE_LOOP_ACTION == 4); });
                 Assert.Contains("successfully", said);
-                CloseTo(output, menu, () => output.SOFTWARE_LOOP_ACTION == 4);
+                MainMenuTests.CloseTo(output, menu, () => output.SOFTWARE_LOOP_ACTION == 4);
                 Assert.Equal((short)2, bench.ReadSensor(types.Int16, 250));
                 Assert.Equal(1050, bench.ReadSensor(types.Int32, 104));
                 Assert.Equal(25025, bench.ReadSensor(types.Int32, 106));

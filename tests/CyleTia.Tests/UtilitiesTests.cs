@@ -19,13 +19,6 @@ namespace CyleTia.Tests
             return (frmAPTUtilities)MainMenuTests.OpenFrom(menu, menu.btnAPTUtilities);
         }
 
-        private static void CloseTo(Form screen, Form back)
-        {
-            bool done = false;
-            Dialogs.Dismiss(() => { screen.Close(); done = Bench.WaitFor(() => screen.IsDisposed && back.Visible, 30); });
-            Assert.True(done, screen.Name + " did not close back to " + back.Name);
-        }
-
         [Fact]
         public void UtilitiesMenuOpensItsScreensAndComesBack()
         {
@@ -37,7 +30,7 @@ namespace CyleTia.Tests
                 {
                     Form screen = MainMenuTests.OpenFrom(utilities, pair.Item1);
                     Assert.IsType(pair.Item2, screen);
-                    CloseTo(screen, utilities);
+                    MainMenuTests.CloseTo(screen, utilities);
                 }
                 Bench.Click(utilities.btnMainMenu);
                 Bench.Until(() => menu.Visible && utilities.IsDisposed, () => "back to the main menu");
@@ -55,7 +48,7 @@ namespace CyleTia.Tests
                 cycle.cmbOvenType.SelectedIndex = 3;
                 using (new Answer<frmHC4020Settings>(dialog => { dialog.numAddress.Value = 7; dialog.chkUseSpaces.Checked = true; dialog.btnSave.PerformClick(); }))
                     Bench.Click(Bench.Get<Button>(cycle, "btnHC4020Settings"));
-                CloseTo(cycle, My.MyProject.Forms.frmAPTUtilities);
+                MainMenuTests.CloseTo(cycle, My.MyProject.Forms.frmAPTUtilities);
                 My.MyProject.Forms.frmAPTUtilities.Close();
             }
             finally { menu.Close(); }
@@ -139,7 +132,7 @@ namespace CyleTia.Tests
                 Bench.Until(() => console.lblReadingTemperature.Text == "35.3 C", () => console.lblReadingTemperature.Text);
                 Bench.Click(console.btnDisconnect);
                 Bench.Until(() => console.CURRENT_MODE == 0, () => "disconnected");
-                CloseTo(console, utilities);
+                MainMenuTests.CloseTo(console, utilities);
                 utilities.Close();
             }
             finally { menu.Close(); }
