@@ -160,8 +160,8 @@ namespace CyleTia
         }
         /// <summary>
         /// Returns the decoded value, or boolean false on any read or decode failure, so callers
-        /// test "is bool" before casting. The MaxValue results from the process helpers mark a bad
-        /// word count. A device reporting exactly MaxValue is therefore also treated as a failure.
+        /// test "is bool" before casting. A failed or short read returns an empty array, so a
+        /// device word of exactly MaxValue (0xFFFF) is a real value.
         /// </summary>
         public object readAndValidate(clsModbusParameter.types type, byte unitId, int startAddress, int? decimalPlaces = null)
         {
@@ -183,19 +183,13 @@ namespace CyleTia
                     {
                         case clsModbusParameter.types.UInt16:
                             value = processUInt16Value(data);
-                            if ((ushort)value == ushort.MaxValue)
-                                return false;
                             break;
                         case clsModbusParameter.types.Int16:
                             value = processInt16Value(data);
-                            if ((short)value == short.MaxValue)
-                                return false;
                             break;
                         case clsModbusParameter.types.StatusBits:
                         case clsModbusParameter.types.ASCII:
                             value = processUInt16Value(data);
-                            if ((ushort)value == ushort.MaxValue)
-                                return false;
                             // Gets the two bytes in machine byte order, low byte first on
                             // little-endian hosts. StatusBits and ASCII both depend on that order.
                             byteValue = BitConverter.GetBytes((ushort)value);
@@ -235,18 +229,12 @@ namespace CyleTia
                         case clsModbusParameter.types.UInt32:
                             // 32-bit unsigned values are read with the word swap enabled.
                             value = processUInt32Value(data, true);
-                            if ((uint)value == uint.MaxValue)
-                                return false;
                             break;
                         case clsModbusParameter.types.Int32:
                             value = processInt32Value(data);
-                            if ((int)value == int.MaxValue)
-                                return false;
                             break;
                         case clsModbusParameter.types.Float:
                             value = processFloatValue(data);
-                            if ((float)value == float.MaxValue)
-                                return false;
                             break;
                     }
                     if ((decimalPlaces != null))

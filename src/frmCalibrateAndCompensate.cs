@@ -398,6 +398,7 @@ namespace CyleTia
         {
             frmHC4020Settings form = new frmHC4020Settings();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void cmbOvenType_SelectedIndexChanged(object sender, EventArgs e)

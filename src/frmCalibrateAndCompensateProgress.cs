@@ -223,6 +223,20 @@ namespace CyleTia
             log("Oven set to " + temperatureText(t));
         }
 
+        /// <summary>
+        /// In a recovery, a temperature whose points are complete for every sensor is neither set nor
+        /// waited for again: its three steps (set oven, wait, collect) are marked done.
+        /// </summary>
+        private bool skipIfComplete(double t, List<SOLVODORCalibrate> which)
+        {
+            if (which.Count > 0)
+                return false;
+            for (int i = 0; i < 3; i++)
+                step(() => true, "");
+            log("Points at " + temperatureText(t) + " already complete: skipped");
+            return true;
+        }
+
         /// <summary>Waits until the sensors' mean temperature has stayed near the target for the dwell time.</summary>
         private void waitForIsothermal(double t)
         {
@@ -389,6 +403,8 @@ namespace CyleTia
                 return false;
             if (s.SENSOR_TYPE == GlobalVars.SensorType.ABSOLUTE)
             {
+                // The false zero is the loop current measured at the zero point, before venting.
+                s.FINAL_RESULTS_ABS_FAKE_ZERO_MA = s.FINAL_RESULTS_5_POINT_MA[0];
                 CalibrationVars.OBJ_MENSOR.vent_mensor();
                 s.FINAL_RESULTS_ABS_BARO_MA = CalibrationVars.OBJ_KEITHLEY.measure_loop_current();
             }
@@ -435,15 +451,21 @@ namespace CyleTia
                     step(() => forSensors(new[] { s }, externalCalibration), "Failed to calibrate the external sensor");
                 foreach (double t in CalibrationVars.SOLVODOR_CAL_TEMP_LIST)
                 {
+                    List<SOLVODORCalibrate> which = sensors.Where(s => s.TEMPERATURE_POINTS[0].targetTemperature == t && !s.TEMPERATURE_POINTS[0].calibrationComplete).ToList();
+                    if (skipIfComplete(t, which))
+                        continue;
                     setOven(t);
                     waitForIsothermal(t);
-                    step(() => forSensors(sensors.Where(s => s.TEMPERATURE_POINTS[0].targetTemperature == t && !s.TEMPERATURE_POINTS[0].calibrationComplete), initialCalibration), "Initial calibration failed");
+                    step(() => forSensors(which, initialCalibration), "Initial calibration failed");
                 }
                 foreach (double t in CalibrationVars.SOLVODOR_COMP_TEMP_LIST)
                 {
+                    List<SOLVODORCalibrate> which = sensors.Where(s => s.TEMPERATURE_POINTS.Skip(1).Any(p => p.targetTemperature == t && !p.calibrationComplete)).ToList();
+                    if (skipIfComplete(t, which))
+                        continue;
                     setOven(t);
                     waitForIsothermal(t);
-                    step(() => forSensors(sensors.Where(s => s.TEMPERATURE_POINTS.Skip(1).Any(p => p.targetTemperature == t && !p.calibrationComplete)),
+                    step(() => forSensors(which,
                         s => collectCompensation(s, s.TEMPERATURE_POINTS.Skip(1).First(p => p.targetTemperature == t && !p.calibrationComplete))), "Collecting compensation data failed");
                 }
                 step(() => forSensors(sensors, writeCompensation), "Failed to write the compensation");

@@ -122,6 +122,7 @@ namespace CyleTia
 
 			form.setParent(this);
 			form.ShowDialog();
+			form.Dispose();
 
 		}
 		private void readValues(bool mensor)

@@ -813,9 +813,8 @@ namespace CyleTia {
         //Save settings to ini file
         private void saveFormSettings() {
             try {
-                // The field order here must match the indices that loadFormSettings reads. Oven
-                // type is written seventh but is never restored, and the channel count is not
-                // stored at all.
+                // The field order here must match the indices that loadFormSettings reads. The
+                // channel count is not stored at all.
                 var settings = new List<string>
                 {
                     cmbComPortMensor.SelectedItem.ToString(),
@@ -845,6 +844,7 @@ namespace CyleTia {
                     // oven threshold
                     // oven isothermal dwell time
                     // mensor upper limit
+                    // oven type
 
                     if (settings.Length >= 6) {
                         setComboSelectedItem(cmbComPortMensor, settings[0]);
@@ -858,6 +858,8 @@ namespace CyleTia {
                         numOvenIsothermalThreshold.Value = (decimal)Convert.ToDouble(settings[3]);
                         numIsothermalDwellTime.Value = Convert.ToInt32(settings[4]);
                         numMensorUpperLimit.Value = Convert.ToInt32(settings[5]);
+                        if (settings.Length >= 7)
+                            setComboSelectedItem(cmbOvenType, settings[6]);
                     }
                 }
             } catch (Exception ex) {
@@ -900,6 +902,7 @@ namespace CyleTia {
         private void btnHC4020Settings_Click(object sender, EventArgs e) {
             var hc4020SettingsForm = new frmHC4020Settings();
             hc4020SettingsForm.ShowDialog();
+            hc4020SettingsForm.Dispose();
         }
 
         private void cmbOvenType_SelectedIndexChanged(object sender, EventArgs e) {

@@ -750,6 +750,7 @@ namespace CyleTia
 						selParam.value = newValue.NEW_VALUE;
 						UI_READ_READYTODISPLAY = true;
 					}
+					newValue.Dispose();
 				}
 			}
 			catch (Exception ex)
@@ -763,6 +764,7 @@ namespace CyleTia
 			readerForm.setParent(this);
 
 			readerForm.ShowDialog();
+			readerForm.Dispose();
 		}
 
 		private void btnExportCSV_Click(System.Object sender, System.EventArgs e)

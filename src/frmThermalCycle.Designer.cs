@@ -367,7 +367,7 @@ namespace CyleTia
             this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 66.66666F));
             this.tblMain.Controls.Add(this.lblFooter, 0, 2);
             this.tblMain.Controls.Add(this.lblHeader, 0, 0);
-            this.tblMain.Controls.Add(this.tabControl, 1, 0);
+            this.tblMain.Controls.Add(this.tabControl, 0, 1);
             this.tblMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblMain.Location = new System.Drawing.Point(0, 0);
             this.tblMain.Name = "tblMain";

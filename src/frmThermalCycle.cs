@@ -660,6 +660,7 @@ namespace CyleTia
         {
             frmHC4020Settings frm = new frmHC4020Settings();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void cmbOvenType_SelectedIndexChanged(object sender, EventArgs e)

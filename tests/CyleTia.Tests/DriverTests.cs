@@ -22,6 +22,8 @@ namespace CyleTia.Tests
             {
                 Assert.True(zennoRex.writeHoldingRegister(1, 42, 1234, true));
                 Assert.Equal((short)1234, zennoRex.readAndValidate(clsModbusParameter.types.Int16, 1, 42));
+                Assert.True(zennoRex.writeHoldingRegister(1, 43, 0xFFFF, true)); // a real word, such as the high word of a small negative Int32
+                Assert.Equal((ushort)65535, zennoRex.readAndValidate(clsModbusParameter.types.UInt16, 1, 43));
                 int[] serial = zennoRex.uint32ToWordArray(654321u, true);
                 Assert.True(zennoRex.writeHoldingRegister(1, 1000, serial[0], true) && zennoRex.writeHoldingRegister(1, 1001, serial[1], true));
                 Assert.Equal(654321u, zennoRex.readAndValidate(clsModbusParameter.types.UInt32, 1, 1000));

@@ -88,6 +88,8 @@ namespace CyleTia.Tests
                 int cut = Array.FindIndex(first, l => l.StartsWith("COMPENSATION POINT:,40"));
                 File.WriteAllLines("APT1000_CAL_RESULTS/1001.csv", first.Take(cut));
                 Run(menu, config, true);
+                string state = bench.State();
+                Assert.EndsWith("25.0, 40.0, 60.0, 25.0", state.Substring(state.IndexOf("\"history\"")).Split(']')[0]); // the finished 20 and 0 °C not set again
                 string[] recovered = File.ReadAllLines("APT1000_CAL_RESULTS/1001.csv");
                 Assert.Equal(1, recovered.Count(l => l == "INITIAL CALIBRATION,"));
                 Assert.Equal(new[] { "COMPENSATION POINT:,0", "COMPENSATION POINT:,40", "COMPENSATION POINT:,60" }, recovered.Where(l => l.StartsWith("COMPENSATION POINT:")));

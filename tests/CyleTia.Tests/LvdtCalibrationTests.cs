@@ -83,6 +83,22 @@ namespace CyleTia.Tests
         }
 
         [Fact]
+        public void SetupPageRestoresTheSavedOvenType()
+        {
+            File.WriteAllText("lvdtappsettings.ini", string.Join(";", bench.Port("mensor"), bench.Port("oven2"), "5", "3.0", "60", "305923", "Oven V2"));
+            var menu = MainMenuTests.ShowMenu();
+            try
+            {
+                var utilities = (frmAPTUtilities)MainMenuTests.OpenFrom(menu, menu.btnAPTUtilities);
+                var setup = (frmLvdtCalibration)MainMenuTests.OpenFrom(utilities, utilities.btnLvdtCalibration);
+                Assert.Equal("Oven V2", setup.cmbOvenType.SelectedItem);
+                MainMenuTests.CloseTo(setup, utilities);
+                utilities.Close();
+            }
+            finally { menu.Close(); }
+        }
+
+        [Fact]
         public void ConfigurationParserKeysAndFlags()
         {
             var sensors = new clsLvdtConfigCsvParser(Config("/dev/ttyUSB-t-lvdt")).extractData();

@@ -75,6 +75,9 @@ namespace CyleTia.Tests
             {
                 var utilities = OpenUtilities(menu);
                 var cycle = (frmThermalCycle)MainMenuTests.OpenFrom(utilities, utilities.btnThermalCycle);
+                foreach (Control c in new Control[] { cycle.cmbComPortOven, cycle.cmbOvenType, cycle.txtImportCSV, cycle.btnStart })
+                    for (Control p = c.Parent; p != null; p = p.Parent) // inside every frame up to the form, as the user sees it
+                        Assert.True(c.Visible && p.RectangleToScreen(p.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle)), c.Name + " lies outside " + p.Name);
                 cycle.cmbComPortOven.Text = bench.Port("oven2");
                 cycle.cmbOvenType.SelectedIndex = 1;
                 cycle.txtImportCSV.Text = config;
