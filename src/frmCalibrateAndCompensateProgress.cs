@@ -419,7 +419,7 @@ namespace CyleTia
             zennoRex.enterManufacturingMode(s.MODBUS_ID_BYTES);
             Thread.Sleep(GlobalVars.SOLVODOR_WRITE_DELAY);
             bool worked = writeUInt32(s, 1000, s.SENSOR_SERIAL_NUMBER) && writeUInt32(s, 1005, s.FACTORY_SERIAL_NUMBER)
-                && writeUInt32(s, 1007, s.FACTORY_PCB_GRN) && writeUInt32(s, 1009, s.NOMINAL_RANGE)
+                && writeUInt32(s, 1007, s.FACTORY_PCB_GRN)
                 && zennoRex.writeHoldingRegister(s.MODBUS_ID_BYTES, 1011, (int)s.SENSOR_TYPE, true)
                 && (s.PRODUCT_MODEL_ENUM != GlobalVars.AptModel.APT1000_EXT_TEMP || zennoRex.writeHoldingRegister(s.MODBUS_ID_BYTES, 1034, (int)s.SENSOR_LOCATION, true));
             if (worked)

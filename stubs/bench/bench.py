@@ -124,7 +124,7 @@ class Apt1000(ModbusSlave):
         super().__init__()
         for addr, words in {0: [1], 6: [1000], 11: [0, 5000], 15: [0, 10000], 17: [0], 28: [1], 39: [10000],
                             106: int_to_words(100000), 250: [3], 263: [5000], 1000: int_to_words(123456),
-                            1004: [101], 1009: int_to_words(1), 1011: [1], 1034: [0],
+                            1004: [101], 1009: int_to_words(10000), 1011: [1], 1034: [0],
                             1044: float_to_words(24.0)}.items():
             self.write(addr, words)
         self.cal = {}  # point -> (raw pressure, true pressure) taken when the point was written
@@ -137,10 +137,6 @@ class Apt1000(ModbusSlave):
 
     def reg32(self, addr):
         return words_to_int(self.regs.get(addr, 0), self.regs.get(addr + 1, 0))
-
-    def span(self):
-        """Register 1009 holds the nominal range in bar; in pressure units (mmH2O) here."""
-        return (self.reg32(1009) or 1) * 10197.16
 
     def compensated(self):
         raw = self.raw()
@@ -157,7 +153,7 @@ class Apt1000(ModbusSlave):
             for k in range(5):
                 c = [self.reg32(300 + 16 * k + 4 * j) + self.reg32(302 + 16 * k + 4 * j) / 1e6 for j in range(4)]
                 errors.append(sum(c[j] * self.temperature() ** j for j in range(4)))
-            span = self.span()
+            span = self.reg32(1009) or 1
             pos = min(max(value / span * 4.0, 0.0), 4.0)
             k = min(int(pos), 3)
             value -= errors[k] + (errors[k + 1] - errors[k]) * (pos - k)
@@ -183,7 +179,7 @@ class Apt1000(ModbusSlave):
             zero, span = self.reg32(104) / dp, self.reg32(106) / dp
             frac = (self.compensated() - zero) / (span - zero) if span != zero else 0
         elif source == 3:
-            frac = self.compensated() / self.span()
+            frac = self.compensated() / (self.reg32(1009) or 1)
         elif source == 4:
             return 3.2
         elif source == 5:

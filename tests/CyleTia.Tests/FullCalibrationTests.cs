@@ -74,6 +74,7 @@ namespace CyleTia.Tests
                     Assert.InRange((int)zennoRex.readAndValidate(clsModbusParameter.types.Int32, 2, 306), 780000, 790000);
                     Assert.Equal("1", zennoRex.readAndValidate(clsModbusParameter.types.SingleBit, 2, 2));
                     Assert.Equal(1002u, zennoRex.readAndValidate(clsModbusParameter.types.UInt32, 2, 1000));
+                    Assert.Equal(10000u, zennoRex.readAndValidate(clsModbusParameter.types.UInt32, 2, 1009)); // hardware range kept
                 }
                 finally { zennoRex.closeSerialPort(); }
 
