@@ -294,9 +294,11 @@ namespace CyleTia
                 // The Mensor reads its dwell time and upper limit from GlobalVars.
                 GlobalVars.MENSOR_DWELLTIME = MENSOR_DWELL_TIME;
                 GlobalVars.MENSOR_UPPERLIMIT = MENSOR_UPPER_LIMIT;
+                OBJ_MENSOR?.closeSerialPort();
                 OBJ_MENSOR = new Mensor(MENSOR_CHANNEL_COUNT);
-                // Closes before opening so that repeating initialisation does not leave the port
-                // held. The same pattern is used for the oven and RS485.
+                // Closes (the previous instance's port too) before opening so that repeating
+                // initialisation does not leave the port held. The same pattern is used for the
+                // oven, the test jigs and RS485.
                 OBJ_MENSOR.closeSerialPort();
                 if (OBJ_MENSOR.openSerialPort(COM_PORT_MENSOR) == false)
                 {
@@ -330,6 +332,7 @@ namespace CyleTia
         {
             try
             {
+                OBJ_OVEN?.closeSerialPort();
                 OBJ_OVEN = new OvenController();
                 OBJ_OVEN.closeSerialPort();
                 if (OBJ_OVEN.openSerialPort(COM_PORT_OVEN, OVEN_TYPE) == false)
@@ -350,7 +353,8 @@ namespace CyleTia
         {
             try
             {
-                // Cleared first so a failed init leaves no stale jig object behind.
+                // Released and cleared first so a failed init leaves no stale jig object behind.
+                TestJigs?.deinit();
                 TestJigs = null;
                 if (SOLVODOR_CAL_LIST == null) { return false; }
                 List<string> ports;
@@ -410,6 +414,7 @@ namespace CyleTia
         {
             try
             {
+                ZENNOREX_OBJ?.closeSerialPort();
                 ZENNOREX_OBJ = new ZennoRex();
                 ZENNOREX_OBJ.closeSerialPort();
 

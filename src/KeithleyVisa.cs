@@ -69,7 +69,7 @@ namespace CyleTia
                 System.Threading.Thread.Sleep(200);
                 string loop_current = instr.ReadString();
                 double return_me = -999;
-                double.TryParse(loop_current, out return_me);
+                double.TryParse(loop_current, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out return_me);
                 if (return_me != -999)
                     return_me = 1000 * return_me;
                 return return_me;
@@ -190,7 +190,7 @@ namespace CyleTia
                 System.Threading.Thread.Sleep(200);
                 string loop_current = debug_readCommand();
                 double return_me = -999;
-                double.TryParse(loop_current, out return_me);
+                double.TryParse(loop_current, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out return_me);
                 if (return_me != -999)
                     return_me = 1000 * return_me;
                 return return_me;

@@ -428,10 +428,10 @@ namespace CyleTia
                             return false;
                         }
 
-                        // Register 10 on unit 2 takes tenths of a degree as Int16. Example: 25.5
-                        // becomes "255". A result that does not parse as an integer, or lies
-                        // outside the Int16 range, throws and makes this return false.
-                        ovenComms.writeHoldingRegister(2, 10, Int16.Parse((dblNewTemp * Math.Pow(10.0, 1)).ToString()));
+                        // Register 10 on unit 2 takes tenths of a degree as Int16, rounded. Example:
+                        // 25.1 becomes 251. A result outside the Int16 range throws and makes this
+                        // return false.
+                        ovenComms.writeHoldingRegister(2, 10, Convert.ToInt16(dblNewTemp * Math.Pow(10.0, 1)));
                         // The 500 ms gaps between the register write and each coil write pace the
                         // commands.
                         Thread.Sleep(500);
@@ -491,7 +491,7 @@ namespace CyleTia
                     messageArray[messageArray.Length - 2] = checksum;
                     messageArray[messageArray.Length - 1] = 3;
 
-                    sendCommandBytes(messageArray);
+                    if (!sendCommandBytes(messageArray)) { return false; }
 
                     Thread.Sleep(2000);
 
@@ -500,7 +500,7 @@ namespace CyleTia
                     // its reply read.
                     byte[] messageArray2 = new byte[] { 2, 129, 243, 177, 160, 177, 210, 3 };
 
-                    sendCommandBytes(messageArray2);
+                    if (!sendCommandBytes(messageArray2)) { return false; }
 
                     Thread.Sleep(1000);
 

@@ -48,17 +48,16 @@ namespace CyleTia
         /// <summary>
         /// Returns five evenly spaced setpoints from ZERO_PRESSURE to FULLSCALE_PRESSURE, each
         /// divided by solvodor_mf. With zero 0, full scale 10000 and solvodor_mf 1 this gives 0, 2500, 5000,
-        /// 7500, 10000. Only the increment is divided, not ZERO_PRESSURE, so a nonzero zero with
-        /// solvodor_mf other than 1 does not scale evenly.
+        /// 7500, 10000.
         /// </summary>
         public double[] get5PressurePoints(double solvodor_mf = 1)
         {
             double increment = (FULLSCALE_PRESSURE - ZERO_PRESSURE) / 4d;
             return new double[] {
                 ZERO_PRESSURE / solvodor_mf,
-                ZERO_PRESSURE + (increment * 1 / solvodor_mf),
-                ZERO_PRESSURE + (increment * 2 / solvodor_mf),
-                ZERO_PRESSURE + (increment * 3 / solvodor_mf),
+                (ZERO_PRESSURE + increment * 1) / solvodor_mf,
+                (ZERO_PRESSURE + increment * 2) / solvodor_mf,
+                (ZERO_PRESSURE + increment * 3) / solvodor_mf,
                 FULLSCALE_PRESSURE/solvodor_mf
             };
         }

@@ -102,6 +102,8 @@ namespace CyleTia
             try
             {
                 int[] readHolding = readHoldingRegisters(unitID, 28, 1);
+                if (readHolding.Length != 1)
+                    return -999;
                 short mfDecimalPlaces = processInt16Value(readHolding);
                 double increment = 0.1;
                 switch (mfDecimalPlaces)

@@ -536,14 +536,15 @@ namespace CyleTia
 			{
 				GUI_UPDATE_READ_VALUES = false;
 				// A source the list lacks selects nothing, and a range above the control's 500 %
-				// shows as 500 %, rather than throwing on every tick.
+				// shows as 500 % (a forced output above 100 % as 100 %), rather than throwing on
+				// every tick.
 				cmbOutputSource.SelectedIndex = (GUI_CURRENT_OUTPUT_SOURCE >= 0 && GUI_CURRENT_OUTPUT_SOURCE < cmbOutputSource.Items.Count) ? GUI_CURRENT_OUTPUT_SOURCE : -1;
 				numPercentageRangeOffset.Value = Math.Min((decimal)GUI_CURRENT_RANGE_OFFSET, numPercentageRangeOffset.Maximum);
 				numScaledPressureZero.DecimalPlaces = GUI_SCALED_DECIMAL_PLACES;
 				numScaledPressureSpan.DecimalPlaces = GUI_SCALED_DECIMAL_PLACES;
 				numScaledPressureZero.Value = (decimal)GUI_CURRENT_SCALED_ZERO;
 				numScaledPressureSpan.Value = (decimal)GUI_CURRENT_SCALED_SPAN;
-				numForcedOutput.Value = (decimal)GUI_CURRENT_FORCED_OUTPUT;
+				numForcedOutput.Value = Math.Min((decimal)GUI_CURRENT_FORCED_OUTPUT, numForcedOutput.Maximum);
 			}
 			if (UI_CLOSE_WINDOW)
 			{
@@ -557,7 +558,7 @@ namespace CyleTia
 			// Worker loop driven by SOFTWARE_LOOP_ACTION: 1 connects, 2 reads the stored settings,
 			// 3 writes new settings, 4 polls live pressure and temperature, 99 closes the port and
 			// ends the thread. 0 and 98 are idle states the worker does nothing in; the UI timer
-			// moves 98 on to 4.
+			// moves 98 on to 4. A close (99) asked for meanwhile is never overwritten.
 			while (true)
 			{
 				try
@@ -579,14 +580,14 @@ namespace CyleTia
 							}
 						}
 						CURRENT_TEXT_STATUS = "Connected";
-						SOFTWARE_LOOP_ACTION = 2;
+						if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 2;
 						continue;
 					}
 					if (SOFTWARE_LOOP_ACTION == 2)
 					{
 						if (!ZENNOREX.isConnected())
 						{
-							SOFTWARE_LOOP_ACTION = 1;
+							if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 1;
 							continue;
 						}
 						CURRENT_TEXT_STATUS = "Starting read...";
@@ -691,7 +692,7 @@ namespace CyleTia
 						GUI_UPDATE_READ_VALUES = true;
 						CURRENT_TEXT_STATUS = "Read successful";
 						Thread.Sleep(100);
-						SOFTWARE_LOOP_ACTION = 4;
+						if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 4;
 						CURRENT_TEXT_STATUS = "Ready...";
 						continue;
 					}
@@ -699,7 +700,7 @@ namespace CyleTia
 					{
 						if (!ZENNOREX.isConnected())
 						{
-							SOFTWARE_LOOP_ACTION = 1;
+							if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 1;
 							continue;
 						}
 						CURRENT_TEXT_STATUS = "Starting write...";
@@ -810,7 +811,7 @@ namespace CyleTia
 						GUI_CURRENT_SCALED_SPAN = GUI_NEW_SCALED_SPAN;
 						GUI_CURRENT_FORCED_OUTPUT = GUI_NEW_FORCED_OUTPUT;
 						GUI_UPDATE_READ_VALUES = true;
-						SOFTWARE_LOOP_ACTION = 98;
+						if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 98;
 						CURRENT_TEXT_STATUS = "Ready...";
 						continue;
 					}
@@ -818,7 +819,7 @@ namespace CyleTia
 					{
 						if (!ZENNOREX.isConnected())
 						{
-							SOFTWARE_LOOP_ACTION = 1;
+							if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 1;
 							continue;
 						}
 						CURRENT_TEXT_STATUS = "Reading live values...";
@@ -902,7 +903,7 @@ namespace CyleTia
 			CURRENT_TEXT_STATUS = "Error encountered whilst reading values";
 			// State 0 stops the worker, but the controls stay enabled so the user can still save;
 			// there is no automatic retry of the read.
-			SOFTWARE_LOOP_ACTION = 0;
+			if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 0;
 		}
 
 		public void printErrorDuringWrite()
@@ -911,7 +912,7 @@ namespace CyleTia
 			RESULT_SUCCESS = 0;
 			// State 98 makes the UI timer show the failure message and then resume polling in
 			// state 4.
-			SOFTWARE_LOOP_ACTION = 98;
+			if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 98;
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)

@@ -31,15 +31,17 @@ namespace CyleTia
         // Outside Accessible
         public List<String> generateCertificate()
         {
-            // Errors come back as log lines rather than being thrown. The template's sheet must be
-            // named Calibration Certificate.
+            // Errors come back as log lines rather than being thrown, after Excel is closed. The
+            // template's sheet must be named Calibration Certificate.
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
+            Microsoft.Office.Interop.Excel.Workbook xlWorkBook = null;
             try
             {
                 // The template is copied over any earlier certificate for the same serial number
                 // before Excel opens it.
                 CERTIFICATE_FILE = duplicateTemplate();
-                Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
-                Microsoft.Office.Interop.Excel.Workbook xlWorkBook = xlApp.Workbooks.Open(CERTIFICATE_FILE);
+                xlApp = new Microsoft.Office.Interop.Excel.Application();
+                xlWorkBook = xlApp.Workbooks.Open(CERTIFICATE_FILE);
                 xlApp.Visible = false;
                 xlWorkSheet = (Microsoft.Office.Interop.Excel.Worksheet)xlWorkBook.Sheets["Calibration Certificate"];
                 generateIntroParams();
@@ -53,6 +55,12 @@ namespace CyleTia
             }
             catch (Exception ex)
             {
+                try
+                {
+                    if (xlWorkBook != null) { xlWorkBook.Close(false); releaseObject(xlWorkBook); }
+                    if (xlApp != null) { xlApp.Quit(); releaseObject(xlApp); }
+                }
+                catch (Exception) { }
                 return new List<string>() { "*** CERTIFICATE ERROR ***", "    APT: " + SENSOR.SENSOR_SERIAL_NUMBER_STRING, "    Error Message: " + ex.Message, "*************************" };
             }
         }
@@ -66,12 +74,14 @@ namespace CyleTia
             // by Convert.ToInt32, which rounds halves to even, so 2.5 gives 2.
             double target_press_psi = target_press / 10.197;
             double delta_press = actual_press - target_press;
-            // The deviation keeps three decimals. A gain of -99.0 leaves the last field empty.
-            string[] strs = new string[] { Convert.ToInt32(target_press).ToString(), Convert.ToInt32(target_press_psi).ToString(),
-                    Convert.ToInt32(actual_press).ToString(), Convert.ToInt32(delta_press).ToString(), actual_ma.ToString("F2"), deviation.ToString("F3"),
-                    passed_str, (syvono_gain == -99.0 ? "" : syvono_gain.ToString("F8")) };
-            // Fields are joined with commas and split again later. A comma inside any field,
-            // including a decimal comma from the current culture, shifts the columns.
+            // The deviation keeps three decimals, with a decimal point whatever the culture. A gain
+            // of -99.0 leaves the last field empty.
+            System.Globalization.CultureInfo invariant = System.Globalization.CultureInfo.InvariantCulture;
+            string[] strs = new string[] { Convert.ToInt32(target_press).ToString(invariant), Convert.ToInt32(target_press_psi).ToString(invariant),
+                    Convert.ToInt32(actual_press).ToString(invariant), Convert.ToInt32(delta_press).ToString(invariant), actual_ma.ToString("F2", invariant), deviation.ToString("F3", invariant),
+                    passed_str, (syvono_gain == -99.0 ? "" : syvono_gain.ToString("F8", invariant)) };
+            // Fields are joined with commas and split again later. A comma inside any field
+            // shifts the columns.
             CERTIFICATE_LOG_ROWS.Add(string.Join(",", strs));
         }
 

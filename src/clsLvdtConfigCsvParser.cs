@@ -56,8 +56,7 @@ namespace CyleTia
 			//Reading in the Sensor Settings Csv
 			try
 			{
-				// Any parse error ends reading. Sensors already committed are returned, and the
-				// one in progress is dropped.
+				// Any parse error ends reading and returns no list, so the file is rejected.
 				var reader = File.ReadAllLines(csvFilename);
 				foreach (var line in reader)
 				{
@@ -192,6 +191,7 @@ namespace CyleTia
 			catch (Exception)
 			{
 				//Failed to read/configure Sensor Settings from the CSV
+				return null;
 			}
 			return LVDTS;
 		}

@@ -13,6 +13,9 @@ public partial class frmAPTAlarmSettings : Form
 
 	public int SOFTWARE_LOOP_ACTION;
 
+	// Set when the form closes: the worker ends and closes the port.
+	private bool STOP_THREAD;
+
 	public string CURRENT_TEXT_STATUS = "Ready...";
 
 	public int RESULT_SUCCESS = -1;
@@ -67,6 +70,7 @@ public partial class frmAPTAlarmSettings : Form
 
 	private void frmAPTAlarmSettings_FormClosing(object sender, FormClosingEventArgs e)
 	{
+		STOP_THREAD = true;
 		try
 		{
 			ZENNOREX.closeSerialPort();
@@ -131,11 +135,12 @@ public partial class frmAPTAlarmSettings : Form
 	/// <summary>
 	/// This is a background state loop driven by SOFTWARE_LOOP_ACTION. 0 is idle, 1 connects, 2
 	/// reads, 3 writes, 98 reports a write result, and 99 closes the port. The UI thread and this
-	/// thread share these fields without locking.
+	/// thread share these fields without locking. The loop ends, closing the port, once the form
+	/// closes.
 	/// </summary>
 	private void mainSoftwareThread()
 	{
-		while (true)
+		while (!STOP_THREAD)
 		{
 			try
 			{
@@ -303,8 +308,17 @@ public partial class frmAPTAlarmSettings : Form
 			{
 				CURRENT_TEXT_STATUS = "ERROR, WAITING 2 SECONDS";
 				Thread.Sleep(2000);
+				// The step is not retried: a write reports its failure, anything else goes idle.
+				SOFTWARE_LOOP_ACTION = (SOFTWARE_LOOP_ACTION == 3) ? 98 : 0;
 			}
 			Thread.Sleep(50);
+		}
+		try
+		{
+			ZENNOREX.closeSerialPort();
+		}
+		catch (Exception)
+		{
 		}
 	}
 

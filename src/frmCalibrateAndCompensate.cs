@@ -49,8 +49,9 @@ namespace CyleTia
                 MessageBox.Show("ERROR: Port Settings have not been set up yet. Please navigate to the 'Port Settings' page & save some settings first.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // Return back to main menu
                 GlobalVars.MAIN_MENU_FORM.Show();
-                // Closing here also runs FormClosing, which saves settings and, with navigating
-                // false, opens frmAPTUtilities in addition to the main menu shown above.
+                // Closing here also runs FormClosing, which saves settings; navigating keeps it
+                // from opening frmAPTUtilities beside the main menu shown above.
+                navigating = true;
                 this.Close();
             }
 

@@ -202,7 +202,7 @@ namespace CyleTia
                             }
 
                         }
-                        else
+                        else if (CURRENT_VALUES.ContainsKey("Temperature (External)"))   // not once checkModel has dropped the column
                         {
                             CURRENT_VALUES["Temperature (External)"] = "N/A";
 
@@ -596,7 +596,9 @@ namespace CyleTia
 									objMensor.vent_mensor();
 								}
 
-								SOFTWARE_LOOP_ACTION = 1;
+								// Back to live readings, unless a close was asked for meanwhile.
+								if (SOFTWARE_LOOP_ACTION == 2)
+									SOFTWARE_LOOP_ACTION = 1;
 								
 								System.Threading.Thread.Sleep(2000);
 

@@ -275,8 +275,8 @@ namespace CyleTia
 
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
-			SaveFileDialog1.ShowDialog();
-			this.txtSaveFile.Text = SaveFileDialog1.FileName;
+			if (SaveFileDialog1.ShowDialog() == DialogResult.OK)
+				this.txtSaveFile.Text = SaveFileDialog1.FileName;
 		}
 
 		private void btnStart_Click(object sender, EventArgs e)

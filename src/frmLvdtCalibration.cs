@@ -857,7 +857,8 @@ namespace CyleTia {
                         // point, for example "3.0".
                         numOvenIsothermalThreshold.Value = (decimal)Convert.ToDouble(settings[3]);
                         numIsothermalDwellTime.Value = Convert.ToInt32(settings[4]);
-                        numMensorUpperLimit.Value = Convert.ToInt32(settings[5]);
+                        // Stepped by 0.1, so it may be saved with a fraction.
+                        numMensorUpperLimit.Value = Convert.ToDecimal(settings[5]);
                         if (settings.Length >= 7)
                             setComboSelectedItem(cmbOvenType, settings[6]);
                     }

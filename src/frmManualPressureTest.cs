@@ -154,6 +154,8 @@ namespace CyleTia
                     e.Cancel = true;
                     return;
                 }
+                // Ends the test thread's wait for the points, as a failed run.
+                CURRENT_TEST_POINT = 99;
             }
 
             // if we can export and havent, ask

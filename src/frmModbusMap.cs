@@ -342,7 +342,7 @@ namespace CyleTia
 								UI_READ_READYTODISPLAY = true;
 								Thread.Sleep(2000);
 
-								SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
+								if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
 							}
 
 							break;
@@ -436,7 +436,7 @@ namespace CyleTia
 
 												worked = ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, param.address, wordArray[0], param.readBackCheck);
 													Thread.Sleep(100);
-												worked = ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, param.address + 1, wordArray[1], param.readBackCheck);
+												worked &= ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, param.address + 1, wordArray[1], param.readBackCheck);
 													Thread.Sleep(param.sleepAfter);
 												break;
 
@@ -494,7 +494,7 @@ namespace CyleTia
 										UI_STATUS = "ERROR: Failed to write: " + param.address;
 										Thread.Sleep(2000);
 
-										SOFTWARE_LOOP_ACTION = 0;           // restart (but don't disconnect)
+										if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 0;           // restart (but don't disconnect)
 										abortFlag = true;
 										break;
 									}
@@ -510,7 +510,7 @@ namespace CyleTia
 								UI_STATUS = "Save complete";
 								Thread.Sleep(2000);
 
-								SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
+								if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
 							}
 
 							break;
@@ -538,7 +538,7 @@ namespace CyleTia
 									// A failed read is reported and ends the request, which
 									// frees the dialog again.
 									UI_STATUS = "ERROR: Failed to read register " + UI_READRAW_ADDRESS;
-									SOFTWARE_LOOP_ACTION = 0;
+									if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 0;
 									continue;
 								}
 
@@ -560,13 +560,15 @@ namespace CyleTia
 							}
 
 							UI_STATUS = "Finished reading";
-							SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
+							if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
 							break;
 
 						case 6:                         // export to CSV
 							// Each word of every parameter is read as its own register and
 							// appended as "address,value". The file is appended to rather than
-							// overwritten, so an existing file keeps its old rows.
+							// overwritten, so an existing file keeps its old rows. A row that
+							// cannot be written is reported once the export ends.
+							bool exportFailed = false;
 							foreach (clsModbusParameter param in UI_MODBUS_MAP)
 							{
 								for (int i = 0; i < param.wordLength; i++)
@@ -605,16 +607,17 @@ namespace CyleTia
 									}
 									catch (Exception ex)
 									{
+										exportFailed = true;
 									}
 
 									Thread.Sleep(50);
 								}
 							}
 
-							UI_STATUS = "Finished exporting";
+							UI_STATUS = exportFailed ? "ERROR: Failed to write " + UI_EXPORTCSV_FILENAME : "Finished exporting";
 							Thread.Sleep(1000);
 
-							SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
+							if (SOFTWARE_LOOP_ACTION != 99) SOFTWARE_LOOP_ACTION = 0;               // restart (but don't disconnect)
 							break;
 
 						case 99:                                // disconnect

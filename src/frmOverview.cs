@@ -130,9 +130,8 @@ namespace CyleTia
                         lblOutputActivePctTankVolume.Visible = true;
                         lblOutputActivePctTankLevel.Visible = false;
                         lblOutputActiveCorrectedPressure.Visible = false;
-                        // Each case that shows a marker also resets the scaled output text; the
-                        // worker then overwrites it later in the same pass.
-                        UI_READ_SCALED_OUTPUT = " - ";
+                        // Each case that shows a marker keeps the worker's scaled output text; with
+                        // no active output it reads " - ".
                         break;
                     }                       // Active = % tank volume
                 case 1:
@@ -140,7 +139,6 @@ namespace CyleTia
                         lblOutputActivePctTankVolume.Visible = false;
                         lblOutputActivePctTankLevel.Visible = true;
                         lblOutputActiveCorrectedPressure.Visible = false;
-                        UI_READ_SCALED_OUTPUT = " - ";
                         break;
                     }                       // Active = % tank level
                 case -1:
@@ -149,6 +147,7 @@ namespace CyleTia
                         lblOutputActivePctTankVolume.Visible = false;
                         lblOutputActivePctTankLevel.Visible = false;
                         lblOutputActiveCorrectedPressure.Visible = false;
+                        UI_READ_SCALED_OUTPUT = " - ";
                         break;
                     }               // Active = None
                 case 3:
@@ -156,7 +155,6 @@ namespace CyleTia
                         lblOutputActivePctTankVolume.Visible = false;
                         lblOutputActivePctTankLevel.Visible = false;
                         lblOutputActiveCorrectedPressure.Visible = true;
-                        UI_READ_SCALED_OUTPUT = " - ";
                         break;
                     }                       // Active = Corrected Pressure
 

@@ -111,6 +111,8 @@ namespace CyleTia
                                 if (CURRENT_MODE == 1)
                                     CURRENT_MODE = connected ? 2 : 0; // Continuous Monitoring or Idle
                             }
+                            else if (CURRENT_MODE == 1)
+                                CURRENT_MODE = 2; // Still open: Continuous Monitoring
                         }
                         catch (Exception)
                         {

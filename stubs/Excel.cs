@@ -25,7 +25,7 @@ namespace Microsoft.Office.Interop.Excel
         internal Workbook(XLWorkbook book) { this.book = book; Sheets = new Sheets(book); }
         public Sheets Sheets { get; }
         public void Save() { book.Save(); }
-        public void Close() { book.Dispose(); }
+        public void Close(object SaveChanges = null) { book.Dispose(); }
     }
 
     public class Sheets

@@ -147,13 +147,11 @@ namespace CyleTia.Classes
                                     if (byteCnt >= 16)
                                     {
 
-                                        // Only the first two bytes form the code, so it stays
-                                        // below 0x10000. The masks test bits 16 and up, so both
-                                        // statuses come out 0 and any complete reply counts as
-                                        // success.
+                                        // Only the first two bytes form the code: status 1 is
+                                        // bits 5-9 and status 2 bits 11-13; both 0 is success.
                                         int code = auxResponse[0] + (auxResponse[1] << 8);
-                                        int status1 = (code & 0x1F0000) >> 5;
-                                        int status2 = (code & 0x3800000) >> 11;
+                                        int status1 = (code & 0x3E0) >> 5;
+                                        int status2 = (code & 0x3800) >> 11;
                                         if (status1 == 0 && status2 == 0)
                                         {
                                             return true; // Success
@@ -204,21 +202,22 @@ namespace CyleTia.Classes
                         {
                             // Sends the channel's current powered state (on) and holds it for Hold
                             // ms. Then it sends off, and after that a successful off waits Gap ms.
-                            // The flag goes back to true either way, so the channel stays in the
-                            // cycle.
+                            // The flag goes back to what it was after the hold, so the channel stays
+                            // in the cycle unless it was powered off meanwhile.
                             if (this.sendRelayCommands(serialPort, channelNumber))
                             {
                                 // Hold and Gap are cast to int, so values above int.MaxValue turn
                                 // negative and Thread.Sleep throws.
                                 Thread.Sleep((int)this.Hold);
+                                bool powered = this.Channels[channelNumber].powered;
                                 this.toggleRelayPower(channelNumber, false);
                                 if (!this.sendRelayCommands(serialPort, channelNumber))
                                 {
-                                    this.toggleRelayPower(channelNumber, true);
+                                    this.toggleRelayPower(channelNumber, powered);
                                 }
                                 else
                                 {
-                                    this.toggleRelayPower(channelNumber, true);
+                                    this.toggleRelayPower(channelNumber, powered);
                                     Thread.Sleep((int)this.Gap);
                                 }
                             }

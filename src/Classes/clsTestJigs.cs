@@ -104,7 +104,7 @@ namespace CyleTia.Classes
 
         /// <summary>
         /// Opens every port before any jig is initialised, so a jig is never handed a port that
-        /// failed to open. On failure the error flag is set and no jig is initialised.
+        /// failed to open. On failure the error flag is set and no (further) jig is initialised.
         /// </summary>
         internal bool init()
         {
@@ -120,8 +120,12 @@ namespace CyleTia.Classes
             foreach (clsTestJig jig in TestJigs)
             {
                 // The lookup cannot miss here, because success means every distinct jig port is in
-                // the dictionary.
-                jig.init(SerialPorts[jig.ComPort]);
+                // the dictionary. A jig that fails its init commands fails the init too.
+                if (!jig.init(SerialPorts[jig.ComPort]))
+                {
+                    error = true;
+                    return false;
+                }
             }
             return true;
         }
@@ -219,6 +223,7 @@ namespace CyleTia.Classes
                     {
                         serialPorts.Add(tj.ComPort, sp);
                     }
+                    else sp.Dispose();
                 }
             }
 

@@ -53,7 +53,8 @@ namespace CyleTia.Lvdt
             }
 
 
-            logLines.Add(item);
+            // The printer thread reads the list at the same time, so both sides lock it.
+            lock (logLines) { logLines.Add(item); }
 
         }
 
@@ -75,7 +76,9 @@ namespace CyleTia.Lvdt
             while (true)
             {
                 // printedTo is the index of the last line written out.
-                if (printedTo < logLines.Count - 1)
+                string line = null;
+                lock (logLines) { if (printedTo < logLines.Count - 1) line = logLines[printedTo + 1]; }
+                if (line != null)
                 {
                     try
                     {
@@ -83,7 +86,7 @@ namespace CyleTia.Lvdt
                         {
 
                             textBox.SuspendLayout();
-                            textBox.AppendText(logLines[printedTo + 1] + Environment.NewLine);
+                            textBox.AppendText(line + Environment.NewLine);
                             textBox.ResumeLayout();
                         };
                         // Invoke runs the append on the UI thread, because controls may only be
@@ -93,13 +96,13 @@ namespace CyleTia.Lvdt
                         // front of it.
                         string fmt = logTime ? "dd/MM/yyyy " : "dd/MM/yyyy HH:mm:ss.ffffff: ";
                         string dateTime = DateTime.Now.ToString(fmt);
-                        File.AppendAllText("software_log.txt", dateTime + logLines[printedTo + 1] + Environment.NewLine);
+                        File.AppendAllText("software_log.txt", dateTime + line + Environment.NewLine);
 
                         // Advances only when both outputs succeed; after an exception the same
-                        // line is tried again on the next pass.
+                        // line is tried again after a short pause.
                         printedTo++;
                     }
-                    catch { };
+                    catch { Thread.Sleep(10); };
                 }
                 else { Thread.Sleep(10); }
 

@@ -85,8 +85,8 @@ namespace CyleTia.OvenComms
                 Parity = parity,
                 StopBits = stopBits,
                 DataBits = dataBits,
-                WriteTimeout = readTimeout,
-                ReadTimeout = writeTimeout
+                WriteTimeout = writeTimeout,
+                ReadTimeout = readTimeout
             };
 
             open();
@@ -286,13 +286,13 @@ namespace CyleTia.OvenComms
             messageArray[messageArray.Length - 2] = checksum;
             messageArray[messageArray.Length - 1] = 3;
 
-            sendCommandBytes(messageArray);
+            if (!sendCommandBytes(messageArray)) { return false; }
 
             Thread.Sleep(2000);
 
             byte[] messageArray2 = new byte[] { 2, 129, 243, 177, 160, 177, 210, 3 };
 
-            sendCommandBytes(messageArray2);
+            if (!sendCommandBytes(messageArray2)) { return false; }
 
             Thread.Sleep(1000);
 

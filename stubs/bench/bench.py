@@ -448,7 +448,9 @@ class OvenHc4020:
 
 class Jig:
     """Relay test jig. V1-V3 take text commands (r1/r0, r<ch><s>, r<ch:D2><s>) and never answer; V4
-    takes binary slice frames (02 05 slice power com ext int xor) and answers with 17 bytes."""
+    takes binary slice frames (02 05 slice power com ext int xor) and answers with 17 bytes, the
+    first two a status code (low byte first): 0, or status 1 = 1 (bit 5) for a slice past its 30
+    channels."""
 
     def __init__(self, version):
         self.version, self.buf, self.last = version, b"", 0.0
@@ -464,9 +466,10 @@ class Jig:
                     self.buf = self.buf[1:]
                     continue
                 frame, self.buf = self.buf[:8], self.buf[8:]
-                for bit in range(5):
+                code = 0x20 if frame[2] > 5 else 0
+                for bit in range(5 if code == 0 else 0):
                     self.relays[str(frame[2] * 5 + bit + 1)] = bool(frame[3] >> bit & 1)
-                reply = bytes([0x02, 0x85]) + frame[2:7] + bytes(9)
+                reply = bytes([code, 0]) + frame[2:7] + bytes(9)
                 x = 0
                 for b in reply:
                     x ^= b

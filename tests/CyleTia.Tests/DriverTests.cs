@@ -29,6 +29,8 @@ namespace CyleTia.Tests
                 Assert.Equal(654321u, zennoRex.readAndValidate(clsModbusParameter.types.UInt32, 1, 1000));
                 Assert.True(zennoRex.writeDiscreteCoil(1, 53, true, true));
                 Assert.Equal("1", zennoRex.readAndValidate(clsModbusParameter.types.SingleBit, 1, 53));
+                zennoRex.closeSerialPort();
+                Assert.Equal(-999, zennoRex.getDecimalPlacesMF(1)); // a failed read is no resolution
             }
             finally { zennoRex.closeSerialPort(); }
         }
@@ -59,14 +61,18 @@ namespace CyleTia.Tests
             var zennoRex = new ZennoRex();
             Assert.True(zennoRex.openSerialPort(bench.Port("sensor"), "9600", "None", "8", "1"));
             var keithley = new KeithleyVisa();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 Assert.True(zennoRex.writeHoldingRegister(1, 250, 5, true));   // forced output
                 Assert.True(zennoRex.writeHoldingRegister(1, 263, 2500, true)); // 25 %
                 Assert.True(keithley.ConnectToVisaInstrument());
                 Assert.Equal(8.0, keithley.measure_loop_current(), 3);
+                // the meter answers with a decimal point whatever the program's culture
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal(8.0, keithley.measure_loop_current(), 3);
             }
-            finally { keithley.CloseVisaInstrument(); zennoRex.writeHoldingRegister(1, 250, 3); zennoRex.closeSerialPort(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; keithley.CloseVisaInstrument(); zennoRex.writeHoldingRegister(1, 250, 3); zennoRex.closeSerialPort(); }
         }
 
         [Theory]
@@ -82,6 +88,9 @@ namespace CyleTia.Tests
             {
                 Assert.True(oven.setNewTemperature(-12.5));
                 Assert.True(Bench.WaitFor(() => bench.State().Contains("\"type\": \"" + kind + "\", \"setpoint\": -12.5,")), bench.State());
+                Assert.True(ovenType != 2 || oven.setNewTemperature(20.05)); // tenths, rounded
+                oven.closeSerialPort();
+                Assert.False(oven.setNewTemperature(20)); // nothing sent is no setpoint
             }
             finally { oven.closeSerialPort(); }
         }
@@ -101,6 +110,35 @@ namespace CyleTia.Tests
             {
                 Assert.True(jigs.toggleRelayPower(jigs.TestJigs[0], 12, true));
                 Assert.True(Bench.WaitFor(() => bench.State().Contains(expected)), bench.State());
+            }
+            finally { jigs.deinit(); }
+        }
+
+        [Fact]
+        public void TestJigV4ErrorStatusFailsTheCommand()
+        {
+            var jigs = new clsTestJigs(false);
+            jigs.addTestJig(bench.Port("jig4"), clsTestJig.eTestJigVersions.V4, new List<int> { 31 }, 0, 0); // past its 30 channels
+            bool sent = true;
+            try { Assert.Contains("Failed to send command", Dialogs.Dismiss(() => sent = jigs.init())); }
+            finally { jigs.deinit(); }
+            Assert.False(sent);
+        }
+
+        [Fact]
+        public void RelayThreadKeepsAPowerOffMadeDuringTheHold()
+        {
+            var jigs = new clsTestJigs(true);
+            jigs.addTestJig(bench.Port("jig2"), clsTestJig.eTestJigVersions.V2, new List<int> { 5 }, 1500, 0);
+            Assert.True(jigs.init());
+            try
+            {
+                clsTestJig jig = jigs.TestJigs[0];
+                Assert.True(jigs.toggleRelayPower(jig, 5, true));
+                System.Threading.Thread.Sleep(1000); // on is sent (500 ms), then held
+                Assert.True(jigs.toggleRelayPower(jig, 5, false));
+                System.Threading.Thread.Sleep(2000);
+                Assert.False(jig.Channels[5].powered);
             }
             finally { jigs.deinit(); }
         }

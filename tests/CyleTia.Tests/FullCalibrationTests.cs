@@ -52,6 +52,13 @@ namespace CyleTia.Tests
         }
 
         [Fact]
+        public void PressurePointsScaleTheZeroWithTheRest()
+        {
+            var s = new SOLVODORCalibrate { ZERO_PRESSURE = 1000, FULLSCALE_PRESSURE = 9000 };
+            Assert.Equal(new[] { 500.0, 1500, 2500, 3500, 4500 }, s.get5PressurePoints(2));
+        }
+
+        [Fact]
         public void TwoSensorsAreCalibratedCompensatedAndCertifiedThenRecovered()
         {
             string config = Config();
@@ -98,6 +105,32 @@ namespace CyleTia.Tests
                 Assert.Contains("RESULT:,Passed", recovered);
             }
             finally { menu.Close(); bench.SetOven(20); }
+        }
+
+        [Fact]
+        public void InitialisingAgainReleasesTheEarlierPorts()
+        {
+            CalibrationVars.COM_PORT_MENSOR = bench.Port("mensor");
+            CalibrationVars.COM_PORT_OVEN = bench.Port("oven2");
+            CalibrationVars.OVEN_TYPE = 2;
+            CalibrationVars.COM_PORT_RS485 = bench.Port("sensor");
+            CalibrationVars.SOLVODOR_CAL_LIST = new System.Collections.Generic.List<SOLVODORCalibrate> { new SOLVODORCalibrate { JIG_COM_PORT = bench.Port("jig4") } };
+            CalibrationVars.TEST_JIG_VERSION = 4;
+            Func<string> init = () => "" + CalibrationVars.initialiseMensorComms() + CalibrationVars.initialiseOvenComms() + CalibrationVars.initialiseZennoRexObject() + CalibrationVars.initialiseAllTestJigComms();
+            Assert.Equal("TrueTrueTrueTrue", init());
+            var mensor = CalibrationVars.OBJ_MENSOR;
+            var oven = CalibrationVars.OBJ_OVEN;
+            var zennoRex = CalibrationVars.ZENNOREX_OBJ;
+            var jigs = CalibrationVars.TestJigs;
+            try
+            {
+                Assert.Equal("TrueTrueTrueTrue", init());
+                Assert.False(Bench.Get<System.IO.Ports.SerialPort>(mensor, "serialMensor").IsOpen);
+                Assert.Null(Bench.Get<ZennoRex>(oven, "ovenComms")); // closed and dropped
+                Assert.False(zennoRex.isConnected());
+                Assert.DoesNotContain(jigs.SerialPorts.Values, port => port.IsOpen);
+            }
+            finally { CalibrationVars.closeAllCommunications(); }
         }
     }
 }

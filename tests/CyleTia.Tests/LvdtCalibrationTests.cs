@@ -114,6 +114,9 @@ namespace CyleTia.Tests
             // A pressure-calibration sensor without compensation point 1 rejects the file instead of throwing.
             var vars = new clsLvdtCalibrationVars { CONFIGURATION_CSV_FILENAME = Write(File.ReadAllText(Config("x")).Replace("\n1,20\n2,0", "\n2,0")) };
             Assert.False(vars.loadConfigCSVFile());
+            // A bad number in a later sensor rejects the file rather than losing that sensor.
+            vars.CONFIGURATION_CSV_FILENAME = Write(File.ReadAllText(Config("x")) + File.ReadAllText(Config("x", 4343)).Replace("Window Size,20", "Window Size,2O"));
+            Assert.False(vars.loadConfigCSVFile());
         }
 
         private static string Write(string text)
@@ -130,6 +133,46 @@ namespace CyleTia.Tests
             Assert.Equal(new short[] { 0x1234, 0x5678 }, clsLvdtDataTypeConverter.split(clsModbusParameter.types.Int32, 0x12345678));
             Assert.Equal(-2.75f, clsLvdtDataTypeConverter.joinFloat(clsLvdtDataTypeConverter.split(clsModbusParameter.types.Float, -2.75f)));
             Assert.Equal(1.5, clsLvdtDataTypeConverter.joinDouble(clsLvdtDataTypeConverter.split(clsModbusParameter.types.Double, 1.5)));
+            Assert.Equal("mmH2", clsLvdtDataTypeConverter.joinString(new short[] { 0x6D6D, 0x4832 }));
+        }
+
+        [Fact]
+        public void OffsetGoesToItsOwnSensor()
+        {
+            var vars = new clsLvdtCalibrationVars { CONFIGURATION_CSV_FILENAME = Write(File.ReadAllText(Config(bench.Port("lvdt"))) + File.ReadAllText(Config(bench.Port("lvdt"), 4343)).Replace("Sensor Number (0-7),2", "Sensor Number (0-7),5")) };
+            Assert.True(vars.loadConfigCSVFile());
+            Assert.True(vars.initialiseAllLvdtComms());
+            try
+            {
+                clsLvdtSensorConfig first = vars.LVDT_CONFIGS[0], second = vars.LVDT_CONFIGS[1];
+                Assert.True(second.CLS_TEMP_CAL.writeOffset(0));
+                Assert.True(first.CLS_TEMP_CAL.writeOffset(0));
+                second.CLS_TEMP_CAL.readOffset(); // the device now has the second sensor selected
+                Assert.True(first.CLS_TEMP_CAL.writeOffset(1.5f));
+                Assert.Equal(1.5f, first.CLS_TEMP_CAL.readOffset());
+                Assert.Equal(0f, second.CLS_TEMP_CAL.readOffset());
+            }
+            finally { vars.closeAllCommunications(); }
+        }
+
+        [Fact]
+        public void CertificateRowsKeepTheirColumnsInACommaDecimalCulture()
+        {
+            var sensor = new clsLvdtConfigCsvParser(Config("x", 4545)).extractData().Single();
+            var certificate = new clsLvdtCalibrationCertificate(sensor);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                certificate.addRowToCertificateLog(2000, 2001.4, 8.0, 0.025, "Passed", -99.0);
+                Assert.StartsWith("Certificate successfully generated", certificate.generateCertificate()[0]);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            var book = new Excel.Application().Workbooks.Open(Path.GetFullPath("CERTIFICATES/CERTIFICATE_4545.xlsx"));
+            var sheet = (Excel.Worksheet)book.Sheets["Calibration Certificate"];
+            Assert.Equal("8.00", sheet.Range["F16"].Value2);
+            Assert.Equal("Passed", sheet.Range["H16"].Value2);
+            book.Close();
         }
 
         [Fact]

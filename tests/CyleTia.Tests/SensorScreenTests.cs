@@ -26,6 +26,7 @@ namespace CyleTia.Tests
                 var overview = (frmOverview)MainMenuTests.OpenFrom(menu, menu.btnOverview);
                 Bench.Until(() => overview.UI_READ_TEMPERATURE.EndsWith("°C") && overview.UI_READ_MA != " - ", () => overview.UI_STATUS + "|" + overview.SOFTWARE_LOOP_ACTION + "|" + (overview.MAIN_THREAD == null ? "none" : overview.MAIN_THREAD.ThreadState.ToString()) + "|" + overview.UI_READ_TEMPERATURE + "|" + overview.UI_READ_MA);
                 Assert.Equal("20 °C", overview.UI_READ_TEMPERATURE);
+                Bench.Until(() => overview.lblScaledOutput.Text.Trim() != "-", () => overview.lblScaledOutput.Text); // register 250 is 3: corrected pressure
                 overview.txtNewSpecificGravity.Text = "1.025";
                 overview.txtNewTankCapacity.Text = "2500";
                 Bench.Click(overview.btnSaveChanges);
@@ -152,6 +153,7 @@ namespace CyleTia.Tests
                 string said = Dialogs.Dismiss(() => { Bench.Click(alarms.btnSave); Bench.WaitFor(() => alarms.RESULT_SUCCESS == 1 && alarms.SOFTWARE_LOOP_ACTION == 0); });
                 Assert.True(alarms.RESULT_SUCCESS == 1, said + "|" + alarms.RESULT_SUCCESS + "|" + alarms.SOFTWARE_LOOP_ACTION);
                 MainMenuTests.CloseTo(alarms, menu, () => alarms.SOFTWARE_LOOP_ACTION == 0);
+                Assert.True(alarms.MAIN_THREAD.Join(5000)); // the worker ends with the screen
             }
             finally { menu.Close(); }
             Assert.Equal((short)1250, bench.ReadSensor(types.Int16, 42));

@@ -92,7 +92,8 @@ namespace CyleTia.Lvdt.Comms
 
         public static string joinString(short[] data)
         {
-            return BitConverter.ToString(BitConverter.GetBytes(join(data)));
+            // Two characters a register, the first in the upper byte, as split writes them.
+            return Encoding.ASCII.GetString(data.SelectMany(word => new byte[] { (byte)((UInt16)word >> 8), (byte)word }).ToArray());
         }
 
         /// <summary>

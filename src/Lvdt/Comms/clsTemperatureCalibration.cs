@@ -79,11 +79,10 @@ namespace CyleTia.Lvdt.Comms
             return clsLvdtDataTypeConverter.joinInt32(sensor.SENSOR_COMMS.readWords(id, (ushort)MINIMAP.RAW_VALUE));
         }
 
-        /// <summary>
-        /// No select is made here, so the sensor last selected on this map receives the offset.
-        /// </summary>
         public bool writeOffset(float offset)
         {
+            if (!selectSensor()) { return false; }
+
             return sensor.SENSOR_COMMS.writeWords(id, (ushort)MINIMAP.OFFSET, clsLvdtDataTypeConverter.split(clsModbusParameter.types.Float, offset), READBACK);
         }
 

@@ -59,13 +59,13 @@ namespace CyleTia.Lvdt.Results
             }
             catch (Exception)
             {
-                // On failure the user is asked to close the file, and the write is retried. The
-                // retry always appends, even when the first attempt was meant to overwrite.
+                // On failure the user is asked to close the file, and the write is retried the
+                // same way, overwriting or appending.
                 System.Windows.Forms.MessageBox.Show("Error writing to " + SENSOR.CSV_RESULTS_LOCATION
                     + ".\nPlease ensure that it is closed, and then click OK.", "Error",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 /// Recursion!
-                writeLine(line, spaceAbove);
+                writeLine(line, spaceAbove, append);
             }
         }
 
