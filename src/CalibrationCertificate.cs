@@ -62,13 +62,14 @@ namespace CyleTia
 
         public void generateCertificate(SOLVODORCalibrate solvodor)
         {
-            // Declared outside the try so the name is assigned before any failure inside.
+            // Declared outside the try so the name is assigned before any failure inside, and so
+            // that a failure can still close Excel.
             string filename = "";
+            Excel.Application oExcelApp = null;
+            Excel.Workbook oBook = null;
             try
             {
                 //duplicate the template file...
-                Excel.Application oExcelApp;
-                Excel.Workbook oBook;
                 
 
                 //have to do this incase filename name is too long! and duplicateTemplate generates error
@@ -110,7 +111,13 @@ namespace CyleTia
             catch (Exception ex)
             {
                 // Any failure, including an existing file or a missing template, is only logged,
-                // so the caller carries on with the next sensor.
+                // so the caller carries on with the next sensor. Excel is closed first.
+                try
+                {
+                    if (oBook != null) { oBook.Close(false); releaseObject(oBook); }
+                    if (oExcelApp != null) { oExcelApp.Quit(); releaseObject(oExcelApp); }
+                }
+                catch (Exception) { }
                 CalibrationVars.LOG.Add("*** CERTIFICATE ERROR ***");
                 CalibrationVars.LOG.Add("    APT: " + Convert.ToString(solvodor.SENSOR_SERIAL_NUMBER));
                 CalibrationVars.LOG.Add("    Error Message: " + ex.Message);

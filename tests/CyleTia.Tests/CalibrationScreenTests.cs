@@ -46,8 +46,8 @@ namespace CyleTia.Tests
             }
             finally { menu.Close(); }
             string[] lines = File.ReadAllLines(log);
-            Assert.Equal("Timestamp,Temperature (Internal),Temperature (External),APT Pressure,Voltage", lines[0]);
-            Assert.Contains(",22.5,N/A,", lines[1]);
+            Assert.Equal("Timestamp,Temperature (Internal),APT Pressure,Voltage", lines[0]); // no external sensor on this model
+            Assert.Contains(",22.5,", lines[1]);
             Assert.EndsWith(",N/A", lines[1]);
         }
 
