@@ -467,8 +467,9 @@ class Jig:
                     continue
                 frame, self.buf = self.buf[:8], self.buf[8:]
                 code = 0x20 if frame[2] > 5 else 0
-                for bit in range(5 if code == 0 else 0):
-                    self.relays[str(frame[2] * 5 + bit + 1)] = bool(frame[3] >> bit & 1)
+                if not code:
+                    for bit in range(5):
+                        self.relays[str(frame[2] * 5 + bit + 1)] = bool(frame[3] >> bit & 1)
                 reply = bytes([code, 0]) + frame[2:7] + bytes(9)
                 x = 0
                 for b in reply:
