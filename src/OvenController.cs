@@ -319,7 +319,7 @@ namespace CyleTia
             switch (ovenType) // this is being used to select the serial protocol to use
             {
                 case 1:
-                    if (GlobalVars.O1DM)
+                    if (GlobalVars.OVEN_DEBUG_LOG)
                     {
                         if (!File.Exists(debugFile))
                         {
@@ -347,7 +347,7 @@ namespace CyleTia
                     command = command + (dblNewTemp < 0 ? "6" : "1");// six makes the number negative, any other number should make it positive
                     command = command + "*";
 
-                    if (GlobalVars.O1DM)
+                    if (GlobalVars.OVEN_DEBUG_LOG)
                     {
                         File.AppendAllText(debugFile, "    W " + command);
                     }
@@ -355,30 +355,30 @@ namespace CyleTia
                     string response = readCommand();
                     // The expected echo is the command with '#' (index 3) and the trailing '*'
                     // dropped, plus "I". For "L1S#01251*" that is "L1S01251I".
-                    string expecetedResponse = "";
+                    string expectedResponse = "";
                     for (int i = 0; i < 3; i++)
                     {
-                        expecetedResponse = expecetedResponse + (command[i]).ToString();
+                        expectedResponse = expectedResponse + (command[i]).ToString();
                     }
                     for (int i = 4; i < (command.Length - 1); i++)
                     {
-                        expecetedResponse = expecetedResponse + (command[i]).ToString();
+                        expectedResponse = expectedResponse + (command[i]).ToString();
                     }
-                    expecetedResponse = expecetedResponse + "I";
-                    if (GlobalVars.O1DM)
+                    expectedResponse = expectedResponse + "I";
+                    if (GlobalVars.OVEN_DEBUG_LOG)
                     {
-                        File.AppendAllText(debugFile, "    E: " + expecetedResponse + "    R: " + response);
+                        File.AppendAllText(debugFile, "    E: " + expectedResponse + "    R: " + response);
                     }
-                    if (!response.Contains(expecetedResponse))
+                    if (!response.Contains(expectedResponse))
                     {
-                        if (GlobalVars.O1DM)
+                        if (GlobalVars.OVEN_DEBUG_LOG)
                         {
                             File.AppendAllText(debugFile, "    FAIL\n");
                         }
                         return false;
                     }
 
-                    if (GlobalVars.O1DM)
+                    if (GlobalVars.OVEN_DEBUG_LOG)
                     {
                         File.AppendAllText(debugFile, "    W: L1SI*");
                     }
@@ -397,20 +397,20 @@ namespace CyleTia
                         expectedResponse2 = expectedResponse2 + (command[i]).ToString();
                     }
                     expectedResponse2 = expectedResponse2 + "A";
-                    if (GlobalVars.O1DM)
+                    if (GlobalVars.OVEN_DEBUG_LOG)
                     {
                         File.AppendAllText(debugFile, "    E: " + expectedResponse2 + "    R: " + response2);
                     }
                     if (!response2.Contains(expectedResponse2))
                     {
-                        if (GlobalVars.O1DM)
+                        if (GlobalVars.OVEN_DEBUG_LOG)
                         {
                             File.AppendAllText(debugFile, "    FAIL\n");
                         }
                         return false;
                     }
 
-                    if (GlobalVars.O1DM)
+                    if (GlobalVars.OVEN_DEBUG_LOG)
                     {
                         File.AppendAllText(debugFile, "    PASS\n");
                     }
@@ -527,7 +527,7 @@ namespace CyleTia
         /// target, or has moved by OVEN_ISOTHERMAL_THRESHOLD or more from the reading recorded at
         /// the last restart. Small drift below that step never resets the timer.
         /// </summary>
-        public void updateIsothermitReading(double currentTemp)
+        public void updateIsothermalReading(double currentTemp)
         {
             if (Math.Abs(currentTemp - this.isothermalTarget) > CalibrationVars.OVEN_TARGET_THRESHOLD)
             {

@@ -140,7 +140,7 @@ namespace CyleTia
                     // The solver overwrites X in place. A fresh copy is needed for each pressure
                     // point, or the next fit would start from an eliminated matrix.
                     double[,] X_calc = (double[,])X.Clone();
-                    ComputeCoefficents(X_calc, ref Y);
+                    ComputeCoefficients(X_calc, ref Y);
                     coefficient_matrix[c, 0] = Y[0];
                     coefficient_matrix[c, 1] = Y[1];
                     coefficient_matrix[c, 2] = Y[2];
@@ -161,7 +161,7 @@ namespace CyleTia
         /// zero are skipped, so an all-zero row leaves its Y value unchanged. The final loop is
         /// back substitution, which relies on the diagonal being 1.
         /// </summary>
-        private void ComputeCoefficents(double[,] X, ref double[] Y)
+        private void ComputeCoefficients(double[,] X, ref double[] Y)
         {
             int numterms = Y.Length;
             for (int i = 0; i < numterms; i++) //just a normal gaussian elimination here, going thru each row

@@ -246,7 +246,7 @@ namespace CyleTia
                 CalibrationVars.OBJ_OVEN.startNewIsothermalTest(t, current());
                 while (!stopRequested)
                 {
-                    CalibrationVars.OBJ_OVEN.updateIsothermitReading(current());
+                    CalibrationVars.OBJ_OVEN.updateIsothermalReading(current());
                     if (CalibrationVars.OBJ_OVEN.isIsothermalStable())
                         return true;
                     Thread.Sleep(1000);

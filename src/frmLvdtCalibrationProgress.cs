@@ -163,7 +163,7 @@ namespace CyleTia
             vars.OVEN_COMMS.startNewIsothermalTest(t, current());
             while (!stopRequested)
             {
-                vars.OVEN_COMMS.updateIsothermitReading(current());
+                vars.OVEN_COMMS.updateIsothermalReading(current());
                 if (vars.OVEN_COMMS.isIsothermalStable())
                 {
                     vars.LOG.Add("Isothermal at " + temperatureText(t));

@@ -615,7 +615,7 @@ namespace CyleTia
 
             // When the flag is set and the oven fails to set, the debug log in the TEMP folder is
             // opened in Notepad for inspection.
-            if (GlobalVars.O1DM && errorCode == ErrorCodes.Oven_Set_Fail)
+            if (GlobalVars.OVEN_DEBUG_LOG && errorCode == ErrorCodes.Oven_Set_Fail)
             {
                 string userFolder = Environment.GetEnvironmentVariable("TEMP");
                 string dbgFilename = userFolder + "\\OvenDebug.txt";
