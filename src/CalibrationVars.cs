@@ -1,4 +1,3 @@
-using EasyModbus;
 using CyleTia.Classes;
 using CyleTia.Lvdt.CalibrateActions;
 using System.Collections.Generic;
@@ -252,11 +251,10 @@ namespace CyleTia
                         continue;
                     }
 
-                    int i = 0;
                     // Each further point uses an 8-entry block: five readings at +1..+5, then the
                     // temperature at +6. With linesRead 24, point 1 reads 25 to 30 and point 2
                     // starts at 32.
-                    for (int tcntr = 1, loopTo = solvodor.TEMPERATURE_POINTS.Count - 1; tcntr <= loopTo; tcntr++)
+                    for (int point = 1, loopTo = solvodor.TEMPERATURE_POINTS.Count - 1; point <= loopTo; point++)
                     {
                         // Stops at the first incomplete block, so only fully saved points are
                         // marked complete.
@@ -265,17 +263,16 @@ namespace CyleTia
                             break;
                         }
 
-                        solvodor.TEMPERATURE_POINTS[tcntr].point_readings[0] = System.Convert.ToDouble(loadStringSplit[linesRead + 1].Split(',')[1]);
-                        solvodor.TEMPERATURE_POINTS[tcntr].point_readings[1] = System.Convert.ToDouble(loadStringSplit[linesRead + 2].Split(',')[1]);
-                        solvodor.TEMPERATURE_POINTS[tcntr].point_readings[2] = System.Convert.ToDouble(loadStringSplit[linesRead + 3].Split(',')[1]);
-                        solvodor.TEMPERATURE_POINTS[tcntr].point_readings[3] = System.Convert.ToDouble(loadStringSplit[linesRead + 4].Split(',')[1]);
-                        solvodor.TEMPERATURE_POINTS[tcntr].point_readings[4] = System.Convert.ToDouble(loadStringSplit[linesRead + 5].Split(',')[1]);
-                        solvodor.TEMPERATURE_POINTS[tcntr].actualTemperature = System.Convert.ToDouble(loadStringSplit[linesRead + 6].Split(',')[1]);
-                        solvodor.TEMPERATURE_POINTS[tcntr].calibrationComplete = true;
-                        solvodor.TEMPERATURE_POINTS[tcntr].readings_mf = 1;
+                        solvodor.TEMPERATURE_POINTS[point].point_readings[0] = System.Convert.ToDouble(loadStringSplit[linesRead + 1].Split(',')[1]);
+                        solvodor.TEMPERATURE_POINTS[point].point_readings[1] = System.Convert.ToDouble(loadStringSplit[linesRead + 2].Split(',')[1]);
+                        solvodor.TEMPERATURE_POINTS[point].point_readings[2] = System.Convert.ToDouble(loadStringSplit[linesRead + 3].Split(',')[1]);
+                        solvodor.TEMPERATURE_POINTS[point].point_readings[3] = System.Convert.ToDouble(loadStringSplit[linesRead + 4].Split(',')[1]);
+                        solvodor.TEMPERATURE_POINTS[point].point_readings[4] = System.Convert.ToDouble(loadStringSplit[linesRead + 5].Split(',')[1]);
+                        solvodor.TEMPERATURE_POINTS[point].actualTemperature = System.Convert.ToDouble(loadStringSplit[linesRead + 6].Split(',')[1]);
+                        solvodor.TEMPERATURE_POINTS[point].calibrationComplete = true;
+                        solvodor.TEMPERATURE_POINTS[point].readings_mf = 1;
 
                         linesRead = linesRead + 8;
-                        i += 1;
                     }
                 }
                 catch (System.Exception ex)

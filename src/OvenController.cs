@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.IO.Ports;
-using EasyModbus;
 using System.Threading;
 using System.IO;
 

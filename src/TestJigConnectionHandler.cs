@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace CyleTia
 {
@@ -68,7 +67,7 @@ namespace CyleTia
             {
                 rowCounter = rowCounter + 1;
 
-                if (Conversions.ToBoolean(Operators.AndObject(Operators.ConditionalCompareObjectEqual(connection[0], comPort, false), Operators.ConditionalCompareObjectEqual(connection[1], jigChannelNumber, false))))
+                if ((string)connection[0] == comPort && (int)connection[1] == jigChannelNumber)
                 {
                     connectionIndex = rowCounter;
                     return connectionIndex;

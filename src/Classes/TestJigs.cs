@@ -1,12 +1,10 @@
 using System;
-using System.CodeDom;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using System.Net.Security;
 
 namespace CyleTia.Classes
 {

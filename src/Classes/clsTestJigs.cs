@@ -1,4 +1,3 @@
-using EasyModbus;
 using CyleTia.Classes.TestJigs;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using System.Security.Principal;
 
 namespace CyleTia.Classes
 {
