@@ -107,7 +107,7 @@ namespace CyleTia
 				return false;
 			}
 
-			//Create Results Files as part of the intial config-setup
+			//Create Results Files as part of the initial config-setup
 			if (!Directory.Exists("LVDT_CAL_RESULTS"))
 			{
 				Directory.CreateDirectory("LVDT_CAL_RESULTS");

@@ -753,7 +753,7 @@ namespace CyleTia {
         private void btnStart_Click(object sender, EventArgs e) {
             if (checkFieldsValidAndSetup(false) == true) {
 
-                //Check required load CSV variaables are loaded and valid
+                //Check required load CSV variables are loaded and valid
                 if (clsLvdtCalibrationVars.loadConfigCSVFile() == false) {
                     MessageBox.Show("ERROR: Failed to process the chosen CSV file. Please check and make sure it is valid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -780,7 +780,7 @@ namespace CyleTia {
             // Recovery needs the setup CSV first, then the existing output files, and then their
             // contents. Each step stops with its own message if it fails.
             if (checkFieldsValidAndSetup(false) == true) {
-                //Check required load CSV variaables are loaded and valid
+                //Check required load CSV variables are loaded and valid
                 if (clsLvdtCalibrationVars.loadConfigCSVFile() == false) {
                     MessageBox.Show("ERROR: Failed to process the chosen CSV file. Please check and make sure it is valid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -879,7 +879,7 @@ namespace CyleTia {
                 }
             }
         }
-        //Remeber to save com port selection
+        //Remember to save com port selection
         private void frmLvdtCalibration_FormClosing(object sender, FormClosingEventArgs e) {
             saveFormSettings();
             // Start and Recover set this flag before closing so the utilities menu is not reopened

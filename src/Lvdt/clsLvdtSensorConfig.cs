@@ -301,7 +301,7 @@ namespace CyleTia.Lvdt
                     double[,] X = (double[,])A.Clone();
 
                     // Compute
-                    ComputeCoefficents(X, ref B);
+                    ComputeCoefficients(X, ref B);
 
                     // Only four coefficients are found; row 5 and column 4 of the result stay
                     // zero.
@@ -324,7 +324,7 @@ namespace CyleTia.Lvdt
         }
 
         // Mathematic step in computing Coefficients
-        private void ComputeCoefficents(double[,] X, ref double[] Y)
+        private void ComputeCoefficients(double[,] X, ref double[] Y)
         {
             int m = Y.Length;
 

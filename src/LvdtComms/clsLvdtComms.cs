@@ -101,17 +101,17 @@ namespace CyleTia.LvdtComms
 
                 Thread.Sleep(delayRead);
 
-                short[] data2 = new short[data.Length];
+                short[] words = new short[data.Length];
                 for(int i =0; i<data.Length; i++)
                 {
                     // Narrowing to short keeps the 16-bit pattern; 65535 becomes -1, which
                     // multi-word decoding relies on.
-                    data2[i] = (short)(data[i]);
+                    words[i] = (short)(data[i]);
                 }
 
                 if (data.Length == mapParam.wordLength)
                 {
-                    return data2;
+                    return words;
                 }
                 else
                 {
@@ -180,12 +180,12 @@ namespace CyleTia.LvdtComms
                             return false;
                         }
                         this.modbusClient.UnitIdentifier = modbusId;
-                        int[] data2 = new int[data.Length];
+                        int[] registers = new int[data.Length];
                         for(int ii = 0; ii<data.Length; ii++)
                         {
-                            data2[ii] = data[ii];
+                            registers[ii] = data[ii];
                         }
-                        modbusClient.WriteMultipleRegisters(mapAddress, data2);
+                        modbusClient.WriteMultipleRegisters(mapAddress, registers);
 
                         Thread.Sleep(delayWrite);
 
