@@ -191,8 +191,8 @@ public partial class frmAPTAlarmSettings : Form
 					GUI_CURRENT_ALARM3 = false;
 					CURRENT_TEXT_STATUS = "Reading alarm tolerance...";
 					Thread.Sleep(500);
-					object obj = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 42);
-					if (obj is bool)
+					object tolerance = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 42);
+					if (tolerance is bool)
 					{
 						CURRENT_TEXT_STATUS = "Error encountered whilst reading values";
 						SOFTWARE_LOOP_ACTION = 0;
@@ -200,12 +200,12 @@ public partial class frmAPTAlarmSettings : Form
 					}
 					// Register 42 holds the tolerance in hundredths of a percent, so a raw reading
 					// of -1250 is shown as -12.50.
-					GUI_CURRENT_TOLERANCE_VALUE = double.Parse(obj.ToString()) / 100.0;
+					GUI_CURRENT_TOLERANCE_VALUE = double.Parse(tolerance.ToString()) / 100.0;
 					Thread.Sleep(50);
 					CURRENT_TEXT_STATUS = "Reading alarm outputs...";
 					Thread.Sleep(500);
-					object obj2 = ZENNOREX.readAndValidate(clsModbusParameter.types.UInt16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 31);
-					if (obj2 is bool)
+					object alarmBits = ZENNOREX.readAndValidate(clsModbusParameter.types.UInt16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 31);
+					if (alarmBits is bool)
 					{
 						CURRENT_TEXT_STATUS = "Error encountered whilst reading values";
 						SOFTWARE_LOOP_ACTION = 0;
@@ -214,7 +214,7 @@ public partial class frmAPTAlarmSettings : Form
 					// Only bits 1, 3 and 5 of register 31 carry the three fault outputs. The value
 					// is packed little-endian, so register 0x002A sets outputs 1 and 3 and clears
 					// output 3 of the three.
-					BitArray bitArray = new BitArray(BitConverter.GetBytes((ushort)obj2));
+					BitArray bitArray = new BitArray(BitConverter.GetBytes((ushort)alarmBits));
 					GUI_CURRENT_ALARM1 = bitArray[1];
 					GUI_CURRENT_ALARM2 = bitArray[3];
 					GUI_CURRENT_ALARM3 = bitArray[5];
@@ -257,17 +257,17 @@ public partial class frmAPTAlarmSettings : Form
 					Thread.Sleep(500);
 					// All sixteen bits start cleared, so writing the register also clears bits
 					// this screen does not show.
-					BitArray bitArray2 = new BitArray(16);
+					BitArray newBits = new BitArray(16);
 					for (int j = 0; j < 16; j++)
 					{
-						bitArray2[j] = false;
+						newBits[j] = false;
 					}
-					bitArray2[1] = GUI_NEW_ALARM1;
-					bitArray2[3] = GUI_NEW_ALARM2;
-					bitArray2[5] = GUI_NEW_ALARM3;
-					byte[] array = new byte[2];
-					bitArray2.CopyTo(array, 0);
-					ushort value = BitConverter.ToUInt16(array, 0);
+					newBits[1] = GUI_NEW_ALARM1;
+					newBits[3] = GUI_NEW_ALARM2;
+					newBits[5] = GUI_NEW_ALARM3;
+					byte[] alarmBytes = new byte[2];
+					newBits.CopyTo(alarmBytes, 0);
+					ushort value = BitConverter.ToUInt16(alarmBytes, 0);
 					if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 31, value, readBackCheck: true))
 					{
 						CURRENT_TEXT_STATUS = "Error encountered whilst writing values";

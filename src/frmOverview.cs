@@ -312,7 +312,7 @@ namespace CyleTia
                                         SOLVODOR_DECIMAL_PLACES_COUNT = Conversions.ToInteger((short)readObject);
 
                                         if (SOLVODOR_DECIMAL_PLACES_COUNT == 0)
-                                            SOLVODOR_DECIMAL_PLACES = (double)1;
+                                            SOLVODOR_DECIMAL_PLACES = 1;
                                         else
                                         {
                                             // Turns a decimal-place count into a multiplier, e.g.

@@ -155,9 +155,9 @@ namespace CyleTia
         {
             try
             {
-                string cop = clsUiFuncs.getSelectedOption(this.cmbComPortOven).ToString();
-                int? cot = clsUiFuncs.getSelectedIndex(this.cmbOvenType);
-                if (cop == "NO COM FOUND" || !cot.HasValue)
+                string ovenComPort = clsUiFuncs.getSelectedOption(this.cmbComPortOven).ToString();
+                int? ovenTypeIndex = clsUiFuncs.getSelectedIndex(this.cmbOvenType);
+                if (ovenComPort == "NO COM FOUND" || !ovenTypeIndex.HasValue)
                 {
                     return clsThermalCycleConfig.ConfigErrorCodes.Invalid_Config;
                 }
@@ -165,11 +165,11 @@ namespace CyleTia
                 {
                     // The oven type sent to the config counts from 1, while the combo index counts
                     // from 0. For example, the fourth entry (index 3) becomes type 4.
-                    int cotV = cot.Value + 1;
+                    int ovenType = ovenTypeIndex.Value + 1;
                     return this.config.setOvenSettings(new clsThermalCycleConfig.structOvenSettings
                     {
-                        ComPort = cop,
-                        Type = cotV
+                        ComPort = ovenComPort,
+                        Type = ovenType
                     });
                 }
             }

@@ -601,47 +601,47 @@ namespace CyleTia
 						GUI_CURRENT_SCALED_SPAN = 0;
 						GUI_CURRENT_FORCED_OUTPUT = 0.0;
 						CURRENT_TEXT_STATUS = "Reading decimal places target...";
-						object obj = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 28);
-						if (obj is bool)
+						object decimalPlaces = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 28);
+						if (decimalPlaces is bool)
 						{
 							printError();
 							continue;
 						}
-						double obj2;
+						double multiplier;
 						// Register 28 holds the sensor's decimal places and is turned into a
 						// multiplier: 2 gives 0.01, so a raw 12345 reads as 123.45. Any value
 						// outside 1 to 4 is treated as no scaling (1.0).
-						switch ((short)obj)
+						switch ((short)decimalPlaces)
 						{
 						case 1:
-							obj2 = 0.1;
+							multiplier = 0.1;
 							break;
 						case 2:
-							obj2 = 0.01;
+							multiplier = 0.01;
 							break;
 						case 3:
-							obj2 = 0.001;
+							multiplier = 0.001;
 							break;
 						case 4:
-							obj2 = 0.0001;
+							multiplier = 0.0001;
 							break;
 						default:
-							obj2 = 1.0;
+							multiplier = 1.0;
 							break;
 						}
 						Thread.Sleep(50);
 						CURRENT_TEXT_STATUS = "Reading output source target...";
-						object obj3 = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 250);
-						if (obj3 is bool)
+						object outputSource = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 250);
+						if (outputSource is bool)
 						{
 							printError();
 							continue;
 						}
-						GUI_CURRENT_OUTPUT_SOURCE = (short)obj3;
+						GUI_CURRENT_OUTPUT_SOURCE = (short)outputSource;
 						Thread.Sleep(50);
 						CURRENT_TEXT_STATUS = "Reading percent range target...";
-						object obj4 = ZENNOREX.readAndValidate(clsModbusParameter.types.UInt16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 39);
-						if (obj4 is bool)
+						object rangeOffset = ZENNOREX.readAndValidate(clsModbusParameter.types.UInt16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 39);
+						if (rangeOffset is bool)
 						{
 							printError();
 							continue;
@@ -649,45 +649,45 @@ namespace CyleTia
 						// A stored range of 0 while the source is volume or level would make that
 						// output useless, so the user is offered 100 %. This MessageBox is shown
 						// from the worker thread and blocks the read until it is answered.
-						if ((ushort)obj4 == 0 && (GUI_CURRENT_OUTPUT_SOURCE == 0 || GUI_CURRENT_OUTPUT_SOURCE == 1))
+						if ((ushort)rangeOffset == 0 && (GUI_CURRENT_OUTPUT_SOURCE == 0 || GUI_CURRENT_OUTPUT_SOURCE == 1))
 						{
 							DialogResult dialogResult = MessageBox.Show("WARNING: The current target for Percent Range is 0%. Set this to 100%?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 							GUI_CURRENT_RANGE_OFFSET = ((dialogResult == DialogResult.Yes) ? 100.0 : 0.0);
 						}
 						else
 						{
-							GUI_CURRENT_RANGE_OFFSET = (double)(ushort)obj4 / 100.0;
+							GUI_CURRENT_RANGE_OFFSET = (double)(ushort)rangeOffset / 100.0;
 						}
 						Thread.Sleep(50);
 						CURRENT_TEXT_STATUS = "Reading scaled pressure values...";
-						object obj5 = ZENNOREX.readAndValidate(clsModbusParameter.types.Int32, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 104);
-						if (obj5 is bool)
+						object scaledZero = ZENNOREX.readAndValidate(clsModbusParameter.types.Int32, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 104);
+						if (scaledZero is bool)
 						{
 							printError();
 							continue;
 						}
 						// The scaled value keeps the sensor's decimal places: with 2, a raw 12345
 						// shows as 123.45.
-						GUI_SCALED_DECIMAL_PLACES = (short)obj >= 1 && (short)obj <= 4 ? (short)obj : 0;
-						GUI_CURRENT_SCALED_ZERO = (double)(int)obj5 * obj2;
+						GUI_SCALED_DECIMAL_PLACES = (short)decimalPlaces >= 1 && (short)decimalPlaces <= 4 ? (short)decimalPlaces : 0;
+						GUI_CURRENT_SCALED_ZERO = (double)(int)scaledZero * multiplier;
 						Thread.Sleep(50);
 						CURRENT_TEXT_STATUS = "Reading scaled pressure values...";
-						object obj6 = ZENNOREX.readAndValidate(clsModbusParameter.types.Int32, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 106);
-						if (obj6 is bool)
+						object scaledSpan = ZENNOREX.readAndValidate(clsModbusParameter.types.Int32, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 106);
+						if (scaledSpan is bool)
 						{
 							printError();
 							continue;
 						}
-						GUI_CURRENT_SCALED_SPAN = (double)(int)obj6 * obj2;
+						GUI_CURRENT_SCALED_SPAN = (double)(int)scaledSpan * multiplier;
 						Thread.Sleep(50);
 						CURRENT_TEXT_STATUS = "Reading forced output target...";
-						object obj7 = ZENNOREX.readAndValidate(clsModbusParameter.types.UInt16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 263);
-						if (obj7 is bool)
+						object forcedOutput = ZENNOREX.readAndValidate(clsModbusParameter.types.UInt16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 263);
+						if (forcedOutput is bool)
 						{
 							printError();
 							continue;
 						}
-						GUI_CURRENT_FORCED_OUTPUT = (double)(ushort)obj7 / 100.0;
+						GUI_CURRENT_FORCED_OUTPUT = (double)(ushort)forcedOutput / 100.0;
 						Thread.Sleep(50);
 						GUI_UPDATE_READ_VALUES = true;
 						CURRENT_TEXT_STATUS = "Read successful";
@@ -715,29 +715,29 @@ namespace CyleTia
 						// success message.
 						RESULT_SUCCESS = 0;
 						CURRENT_TEXT_STATUS = "Reading decimal places target...";
-						object obj2 = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 28);
-						if (obj2 is bool)
+						object decimalPlaces = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 28);
+						if (decimalPlaces is bool)
 						{
 							printErrorDuringWrite();
 							continue;
 						}
-						double obj3;
-						switch ((short)obj2)
+						double multiplier;
+						switch ((short)decimalPlaces)
 						{
 						case 1:
-							obj3 = 0.1;
+							multiplier = 0.1;
 							break;
 						case 2:
-							obj3 = 0.01;
+							multiplier = 0.01;
 							break;
 						case 3:
-							obj3 = 0.001;
+							multiplier = 0.001;
 							break;
 						case 4:
-							obj3 = 0.0001;
+							multiplier = 0.0001;
 							break;
 						default:
-							obj3 = 1.0;
+							multiplier = 1.0;
 							break;
 						}
 						Thread.Sleep(50);
@@ -765,28 +765,28 @@ namespace CyleTia
 						// is written as the raw value 12345. The 32-bit value goes out as two 16-bit
 						// words to consecutive registers 104 and 105, and the same goes for 106
 						// and 107.
-						int[] array = ZENNOREX.int32ToWordArray((int)Math.Round((double)GUI_NEW_SCALED_ZERO / obj3));
-						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 104, array[0], true))
+						int[] zeroWords = ZENNOREX.int32ToWordArray((int)Math.Round((double)GUI_NEW_SCALED_ZERO / multiplier));
+						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 104, zeroWords[0], true))
 						{
 							printErrorDuringWrite();
 							continue;
 						}
 						Thread.Sleep(100);
-						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 105, array[1], true))
+						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 105, zeroWords[1], true))
 						{
 							printErrorDuringWrite();
 							continue;
 						}
 						Thread.Sleep(GlobalVars.SOLVODOR_WRITE_DELAY);
 						CURRENT_TEXT_STATUS = "Writing scaled pressure values...";
-						int[] array2 = ZENNOREX.int32ToWordArray((int)Math.Round((double)GUI_NEW_SCALED_SPAN / obj3));
-						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 106, array2[0], true))
+						int[] spanWords = ZENNOREX.int32ToWordArray((int)Math.Round((double)GUI_NEW_SCALED_SPAN / multiplier));
+						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 106, spanWords[0], true))
 						{
 							printErrorDuringWrite();
 							continue;
 						}
 						Thread.Sleep(100);
-						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 107, array2[1], true))
+						if (!ZENNOREX.writeHoldingRegister(GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 107, spanWords[1], true))
 						{
 							printErrorDuringWrite();
 							continue;
@@ -824,35 +824,35 @@ namespace CyleTia
 						}
 						CURRENT_TEXT_STATUS = "Reading live values...";
 						CURRENT_TEXT_STATUS = "Reading decimal places target...";
-						object obj = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 28);
-						if (obj is bool)
+						object decimalPlaces = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 28);
+						if (decimalPlaces is bool)
 						{
 							CURRENT_TEXT_STATUS = "FAILED PROCESSING...";
 							Thread.Sleep(1000);
 							continue;
 						}
-						double obj2;
-						switch ((short)obj)
+						double multiplier;
+						switch ((short)decimalPlaces)
 						{
 						case 1:
-							obj2 = 0.1;
+							multiplier = 0.1;
 							break;
 						case 2:
-							obj2 = 0.01;
+							multiplier = 0.01;
 							break;
 						case 3:
-							obj2 = 0.001;
+							multiplier = 0.001;
 							break;
 						case 4:
-							obj2 = 0.0001;
+							multiplier = 0.0001;
 							break;
 						default:
-							obj2 = 1.0;
+							multiplier = 1.0;
 							break;
 						}
 						Thread.Sleep(50);
-						object obj3 = ZENNOREX.readAndValidate(clsModbusParameter.types.Int32, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 4);
-						if (obj3 is bool)
+						object pressure = ZENNOREX.readAndValidate(clsModbusParameter.types.Int32, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 4);
+						if (pressure is bool)
 						{
 							CURRENT_TEXT_STATUS = "FAILED READING...";
 							Thread.Sleep(1000);
@@ -860,9 +860,9 @@ namespace CyleTia
 						}
 						// Live pressure uses the decimal places multiplier read just above, so a
 						// change on the sensor is followed on every poll.
-						UI_DISPLAY_PRESSURE = ((double)(int)obj3 * obj2).ToString();
-						object obj4 = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 2);
-						if (obj4 is bool)
+						UI_DISPLAY_PRESSURE = ((double)(int)pressure * multiplier).ToString();
+						object temperature = ZENNOREX.readAndValidate(clsModbusParameter.types.Int16, GlobalVars.SOLVODOR_MODBUS_ID_BYTES, 2);
+						if (temperature is bool)
 						{
 							CURRENT_TEXT_STATUS = "FAILED READING...";
 							Thread.Sleep(1000);
@@ -870,7 +870,7 @@ namespace CyleTia
 						}
 						// Register 2 holds temperature in tenths of a degree, so 235 shows as 23.5
 						// °C.
-						UI_DISPLAY_TEMPERATURE = ((double)(short)obj4 * 0.1).ToString() + " °C";
+						UI_DISPLAY_TEMPERATURE = ((double)(short)temperature * 0.1).ToString() + " °C";
 						Thread.Sleep(100);
 						continue;
 					}
