@@ -893,8 +893,8 @@ namespace CyleTia
 						keys.Remove("Mensor Pressure");
 					}
 
-					string convertedList = string.Join(",", keys) + "\r\n";
-					My.MyProject.Computer.FileSystem.WriteAllText(this.SOFTWARE_LOG_FILE, convertedList, true);
+					string headerLine = string.Join(",", keys) + "\r\n";
+					My.MyProject.Computer.FileSystem.WriteAllText(this.SOFTWARE_LOG_FILE, headerLine, true);
 				}
 
 				List<string> currentValues = new List<string>();
@@ -928,8 +928,8 @@ namespace CyleTia
 					
 				}
 
-                string convertedList2 = string.Join(",", currentValues) + "\r\n";
-                My.MyProject.Computer.FileSystem.WriteAllText(this.SOFTWARE_LOG_FILE, convertedList2, true);
+                string valuesLine = string.Join(",", currentValues) + "\r\n";
+                My.MyProject.Computer.FileSystem.WriteAllText(this.SOFTWARE_LOG_FILE, valuesLine, true);
             }
 			catch(Exception)
 			{

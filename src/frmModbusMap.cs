@@ -660,7 +660,7 @@ namespace CyleTia
 			SOFTWARE_LOOP_ACTION = 99;
 		}
 
-		private void btnLinear_Click(System.Object sender, System.EventArgs e)
+		private void btnReadMap_Click(System.Object sender, System.EventArgs e)
 		{
 			SOFTWARE_LOOP_ACTION = 2;
 		}

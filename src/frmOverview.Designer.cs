@@ -522,7 +522,7 @@ namespace CyleTia
             this.txtReadingSensorOffset.TabIndex = 105;
             this.txtReadingSensorOffset.Text = "Reading...";
             this.txtReadingSensorOffset.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtReadingSensorOffset.TextChanged += new System.EventHandler(this.txtReading13_TextChanged);
+            this.txtReadingSensorOffset.TextChanged += new System.EventHandler(this.txtReadingSensorOffset_TextChanged);
             // 
             // lblSensorOffsetTitle
             // 

@@ -780,7 +780,7 @@ namespace CyleTia
             }
         }
 
-        private void txtReading13_TextChanged(object sender, EventArgs e)
+        private void txtReadingSensorOffset_TextChanged(object sender, EventArgs e)
         {
 
         }
