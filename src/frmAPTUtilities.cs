@@ -9,8 +9,6 @@ namespace CyleTia
     /// </summary>
     public partial class frmAPTUtilities
     {
-        private bool navigating = false;
-
         public frmAPTUtilities()
         {
             InitializeComponent();
@@ -49,8 +47,7 @@ namespace CyleTia
 
         private void frmAPTUtilities_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!navigating)
-                GlobalVars.MAIN_MENU_FORM.Show();
+            GlobalVars.MAIN_MENU_FORM.Show();
         }
     }
 }

@@ -667,15 +667,15 @@ namespace CyleTia
 
 		private void btnSaveChanges_Click(System.Object sender, System.EventArgs e)
 		{
-			DialogResult Dresult;
-			Dresult = MessageBox.Show("Should the entire modbus map be written to the APT?\r\n\r\nClick YES below to write the entire modbus map to the APT.\r\n\r\nOR\r\n\r\nClick NO to only write values that have changed to the APT.", "Write entire map?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult answer;
+			answer = MessageBox.Show("Should the entire modbus map be written to the APT?\r\n\r\nClick YES below to write the entire modbus map to the APT.\r\n\r\nOR\r\n\r\nClick NO to only write values that have changed to the APT.", "Write entire map?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
 			// Cancel leaves the state unchanged and nothing is written.
-			if (Dresult == DialogResult.No)
+			if (answer == DialogResult.No)
 			{
 				SOFTWARE_LOOP_ACTION = 4;
 			}
-			else if (Dresult == DialogResult.Yes)
+			else if (answer == DialogResult.Yes)
 			{
 				SOFTWARE_LOOP_ACTION = 3;
 			}
@@ -772,11 +772,11 @@ namespace CyleTia
 
 		private void btnExportCSV_Click(System.Object sender, System.EventArgs e)
 		{
-			DialogResult Dresult;
-			Dresult = this.SaveFileDialog1.ShowDialog();
+			DialogResult answer;
+			answer = this.SaveFileDialog1.ShowDialog();
 
 			// The worker is started only for a name longer than three characters.
-			if (Dresult == DialogResult.Cancel | Dresult == DialogResult.Abort)
+			if (answer == DialogResult.Cancel | answer == DialogResult.Abort)
 			{
 				return;
 			}
