@@ -1,8 +1,6 @@
 using System;
-using CyleTia;
 using Microsoft.VisualBasic;
 using NationalInstruments.VisaNS;
-using System.Collections;
 using System.IO.Ports;
 
 namespace CyleTia
@@ -10,12 +8,7 @@ namespace CyleTia
     public class KeithleyVisa
     {
         //Keithley
-        Session defaultRM;
         MessageBasedSession instr;
-        int numInstrs;
-        ArrayList findList;
-        int retCount;
-        VisaStatusCode status;
         SerialPort serialPort;
 
         public KeithleyVisa()

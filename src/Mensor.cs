@@ -1,7 +1,6 @@
 using System;
 using CyleTia.Classes;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Globalization;
 using System.IO.Ports;
 
@@ -74,11 +73,10 @@ namespace CyleTia
         /// </summary>
         public Object commandMensor(string requestMessage)
         {
-            string request_message = requestMessage + "\n";
             if (serialMensor.IsOpen)
             {
                 serialMensor.BaseStream.Flush();
-                serialMensor.Write(request_message);
+                serialMensor.Write(requestMessage + "\n");
                 return true;
             }
             return false;
@@ -233,7 +231,7 @@ namespace CyleTia
             {
                 if (pressureReadingString.Length > 1)
                 {
-                    if (Conversions.ToString(pressureReadingString[0]) == "E")
+                    if (pressureReadingString[0] == 'E')
                     {
                         //ignore the error state, simply remove it
                         pressureReadingString = pressureReadingString.Remove(0, 1);

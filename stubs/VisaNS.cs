@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 
 namespace NationalInstruments.VisaNS
 {
-    public enum VisaStatusCode { Success = 0 }
-
     public class ResourceManager
     {
         private static readonly ResourceManager local = new ResourceManager();
