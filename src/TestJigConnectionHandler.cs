@@ -67,7 +67,7 @@ namespace CyleTia
             {
                 rowCounter = rowCounter + 1;
 
-                if ((string)connection[0] == comPort && (int)connection[1] == jigChannelNumber)
+                if (((string)connection[0] ?? "") == (comPort ?? "") && (int)connection[1] == jigChannelNumber)
                 {
                     connectionIndex = rowCounter;
                     return connectionIndex;
