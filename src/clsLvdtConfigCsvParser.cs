@@ -57,8 +57,8 @@ namespace CyleTia
 			try
 			{
 				// Any parse error ends reading and returns no list, so the file is rejected.
-				var reader = File.ReadAllLines(csvFilename);
-				foreach (var line in reader)
+				var lines = File.ReadAllLines(csvFilename);
+				foreach (var line in lines)
 				{
 					string[] setting = line.Split(','); //Read in the parts of the line (Split at each comma)
 					// Rows with fewer than two fields are ignored, so section headers such as
